@@ -13,15 +13,11 @@ using System.IO.Ports;
 using System.Drawing.Printing;
 
 
-using InForm.ClassLibrary.DSProgrammer;
 
-using INFORM_STA_CSHARP_V2;
 
 using Telerik.WinControls;
 
 using Telerik.WinControls.UI;
-using OBID;
-using OBID.iocls;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace WindowsFormsApplication_TalraVio
@@ -540,24 +536,24 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[add_cnt++] = 0xFF;
                             tbuf[add_cnt++] = (byte)(TsDimLev[0] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[0] >> 0);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[0] >> 8);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[0] >> 0);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[0] >> 8);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[0] >> 0);
                             tbuf[add_cnt++] = (byte)(TsDimLev[1] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[1] >> 0);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[1] >> 8);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[1] >> 0);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[1] >> 8);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[1] >> 0);
                             tbuf[add_cnt++] = (byte)(TsDimLev[2] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[2] >> 0);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[2] >> 8);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[2] >> 0);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[2] >> 8);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[2] >> 0);
                             tbuf[add_cnt++] = (byte)(TsDimLev[3] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[3] >> 0);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[3] >> 8);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[3] >> 0);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[3] >> 8);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[3] >> 0);
                             tbuf[add_cnt++] = (byte)(TsDimLev[4] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[4] >> 0);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[4] >> 8);
-                            tbuf[add_cnt++] = (byte)(TsDimTim[4] >> 0);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[4] >> 8);
+                            tbuf[add_cnt++] = (byte)((ushort)TsDimTim[4] >> 0);
                             tbuf[add_cnt++] = (byte)(TsDimLev[5] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[5] >> 0);
                             tbuf[add_cnt++] = (byte)(TsSlewRate >> 8);

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.RichTextEditor.UI;
-using OBID;
 
 namespace WindowsFormsApplication_TalraVio
 {

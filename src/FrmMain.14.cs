@@ -1,4 +1,3 @@
-using OBIDISC4NET_API;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,16 +10,10 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
-using Telerik.WinControls.UI.Localization;
 using static System.Windows.Forms.DataFormats;
 using static System.Windows.Forms.LinkLabel;
 using static WindowsFormsApplication_TalraVio.FormCLO;
-using static WindowsFormsApplication_TalraVio.FrmMain;
-using static WindowsFormsApplication_TalraVio.FrmMain.stru_File;
-using static WindowsFormsApplication_TalraVio.MyDataClass;
 using static System.Net.WebRequestMethods;
-using static WindowsFormsApplication_TalraVio.FrmFtm;
 using System.Net;
 using System.Security.Cryptography;
 using System.Reflection.Emit;
@@ -44,7 +37,7 @@ namespace WindowsFormsApplication_TalraVio
             tmr_Connect.Stop();
             tmr_nfc_v2_read.Stop();
             tmr_nfc_v2_read.Interval = 150; //v7.11
-            update_write_Cycle(false);
+            update_write_Cycle(false, null);
 
             // If the reader is closed or not found, polling stops here and the start button is
             // enabled again.

@@ -7,7 +7,6 @@ using System.Media;
 using Telerik.WinControls;
 
 using System.Xml;
-using OBIDISC4NETwrapper;
 
 namespace WindowsFormsApplication_TalraVio
 {

@@ -1,5 +1,4 @@
 using CheckSum;
-using Ext;
 using FEIG;
 using NFC_FUNC;
 using System;
@@ -12,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Telerik.WinControls;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using WindowsFormsApplication_TalraVio.Properties;

@@ -9,69 +9,6 @@ namespace WindowsFormsApplication_TalraVio
 {
     public partial class FrmMain : Form
     {
-        #region USB_cmd
-        /// <summary>
-        /// 80 is sent in byte 2 of the handshake and of every write frame, while read query frames
-        /// carry 5 there.
-        /// </summary>
-        private const int VOLT_DIFF_GAP = 80;
-        /// <summary>
-        /// 170 is sent in byte 8 of the 0xe0 and 0xe1 frames, so changing it changes those frames.
-        /// </summary>
-        private const int SUBFORM_LOC_Y = 170;
-        private FormHome frmHome = null;
-        private FormTmrDim frmTmr = null;
-
-        #endregion
-
-        #region private filed
-
-        /// <summary>
-        /// 0 means idle, and 1 to 13 are the read steps, each advancing by one.
-        /// </summary>
-        private byte bStatus_USB_Read_In_Process = 0;
-
-        /// <summary>
-        /// 0 means idle, and 1 to 20 are the write steps, each advancing by one.
-        /// </summary>
-        private byte bStatus_USB_Write_In_Process = 0;
-        private bool read_by_btn = false;
-        private bool verify_fail = false;
-
-        /// <summary>
-        /// 0 means no failure so far, and 3 is set on any bad reply. usb_read_res is reset at the
-        /// start of each read.
-        /// </summary>
-        private byte usb_read_res = 0;
-        private byte usb_set_res = 0;
-
-        private byte b_hw_cfg;
-        /// <summary>
-        /// Form thresholds times this value give the integers sent on the wire.
-        /// </summary>
-        private const double DIM_DIV_BASE = 100.0;
-
-        private System.Windows.Forms.Timer tmr_Connect;
-
-        private System.Windows.Forms.Timer tmr_usb_Read_Prog;
-        private System.Windows.Forms.Timer tmr_usb_Write_Prog;
-
-        private CheckSum.CRC CrcCheck;
-
-        #endregion
-
-        private CBL CBL_PRG;
-
-        private string str_Err4;
-        private string str_Err5;
-        private string str_Err6;
-        private string str_OL_PRG_NOT_SUPPORTED;
-        private string str_Offline;
-        private string str_Read_Offline_End_OK;
-        private string str_Write_offline;
-        private string str_Write_End_OK;
-        private string str_Write_Fail;
-        private string str_Wait_Reset;
         #region usb function
         /// <summary>
         /// Each tick runs one step of the read and re-arms the timer: query steps wait 100 ms for
@@ -82,7 +19,7 @@ namespace WindowsFormsApplication_TalraVio
         {
             tmr_Connect.Stop();
             tmr_usb_Read_Prog.Stop();
-            update_write_Cycle(false);
+            update_write_Cycle(false, null);
             if (1 == bStatus_USB_Read_In_Process)
             {
                 usb_read_res = 0;

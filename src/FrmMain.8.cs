@@ -7,7 +7,6 @@ using System.Threading;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
-using OBIDISC4NET;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace WindowsFormsApplication_TalraVio
@@ -428,24 +427,24 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[index++] = 0xFF;
                             tbuf[index++] = (byte)(TsDimLev[0] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[0] & 0x00FF);
-                            tbuf[index++] = (byte)((ushort)(TsDimTim[0] >> 8));
-                            tbuf[index++] = (byte)(TsDimTim[0] & 0x00FF);
+                            tbuf[index++] = (byte)((ushort)((ushort)TsDimTim[0] >> 8));
+                            tbuf[index++] = (byte)((ushort)TsDimTim[0] & 0x00FF);
                             tbuf[index++] = (byte)(TsDimLev[1] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[1] & 0x00FF);
-                            tbuf[index++] = (byte)((ushort)(TsDimTim[1] >> 8));
-                            tbuf[index++] = (byte)(TsDimTim[1] & 0x00FF);
+                            tbuf[index++] = (byte)((ushort)((ushort)TsDimTim[1] >> 8));
+                            tbuf[index++] = (byte)((ushort)TsDimTim[1] & 0x00FF);
                             tbuf[index++] = (byte)(TsDimLev[2] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[2] & 0x00FF);
-                            tbuf[index++] = (byte)((ushort)(TsDimTim[2] >> 8));
-                            tbuf[index++] = (byte)(TsDimTim[2] & 0x00FF);
+                            tbuf[index++] = (byte)((ushort)((ushort)TsDimTim[2] >> 8));
+                            tbuf[index++] = (byte)((ushort)TsDimTim[2] & 0x00FF);
                             tbuf[index++] = (byte)(TsDimLev[3] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[3] & 0x00FF);
-                            tbuf[index++] = (byte)((ushort)(TsDimTim[3] >> 8));
-                            tbuf[index++] = (byte)(TsDimTim[3] & 0x00FF);
+                            tbuf[index++] = (byte)((ushort)((ushort)TsDimTim[3] >> 8));
+                            tbuf[index++] = (byte)((ushort)TsDimTim[3] & 0x00FF);
                             tbuf[index++] = (byte)(TsDimLev[4] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[4] & 0x00FF);
-                            tbuf[index++] = (byte)((ushort)(TsDimTim[4] >> 8));
-                            tbuf[index++] = (byte)(TsDimTim[4] & 0x00FF);
+                            tbuf[index++] = (byte)((ushort)((ushort)TsDimTim[4] >> 8));
+                            tbuf[index++] = (byte)((ushort)TsDimTim[4] & 0x00FF);
                             tbuf[index++] = (byte)(TsDimLev[5] >> 8);
                             tbuf[index++] = (byte)(TsDimLev[5] & 0x00FF);
                             tbuf[index++] = (byte)(TsSlewRate >> 8);
@@ -855,8 +854,8 @@ namespace WindowsFormsApplication_TalraVio
                     // stay 0xFF.
                     for (byte i = 0; i < 7; i++)
                     {
-                        tbuf[i * 4 + 0] = (byte)(CLO_DimLev[i] >> 8);
-                        tbuf[i * 4 + 1] = (byte)(CLO_DimLev[i] & 0x00FF);
+                        tbuf[i * 4 + 0] = (byte)((ushort)CLO_DimLev[i] >> 8);
+                        tbuf[i * 4 + 1] = (byte)((ushort)CLO_DimLev[i] & 0x00FF);
                         tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i] >> 8);
                         tbuf[i * 4 + 3] = (byte)(CLO_DimTim[i] & 0x00FF);
                     }
@@ -924,8 +923,8 @@ namespace WindowsFormsApplication_TalraVio
                         #region(整理緩存)
                         for (byte i = 0; i < 7; i++)
                         {
-                            tbuf[i * 4 + 0] = (byte)(CLO_DimLev[i + 7] >> 8);
-                            tbuf[i * 4 + 1] = (byte)(CLO_DimLev[i + 7] & 0x00FF);
+                            tbuf[i * 4 + 0] = (byte)((ushort)CLO_DimLev[i + 7] >> 8);
+                            tbuf[i * 4 + 1] = (byte)((ushort)CLO_DimLev[i + 7] & 0x00FF);
                             tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i + 7] >> 8);
                             tbuf[i * 4 + 3] = (byte)(CLO_DimTim[i + 7] & 0x00FF);
                         }

@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
 using CheckSum;
-using D4iImplementInterface;
 
 namespace WindowsFormsApplication_TalraVio
 {
@@ -20,7 +19,7 @@ namespace WindowsFormsApplication_TalraVio
             // shorten it to 20 ms, and step 16 sets its own pause.
             tmr_nfc_v2_read.Interval = 150;
 
-            update_write_Cycle(false);
+            update_write_Cycle(false, null);
 
             // A closed port or missing reader ends the cycle. The step goes to 0 and the timer is
             // not restarted here.

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MELNOLOR.DMXDEVICE2;
-using OBIToolKit;
-using Constant;
 using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 
