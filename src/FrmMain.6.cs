@@ -703,7 +703,7 @@ namespace WindowsFormsApplication_TalraVio
                     for (byte i = 1; i < 14; i++)
                     {
                         // Times are divided by 1000: 5000 becomes 5.
-                        CLO_DimTim[i] = CLO_DimTim[i] / 1000;
+                        CLO_DimTim[i] = (ushort)(CLO_DimTim[i] / 1000);
                     }
                     if (read_by_btn == true)
                     {
