@@ -1229,6 +1229,7 @@ namespace WindowsFormsApplication_TalraVio
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "AgricultureLighting";
             this.Text = "AgricultureLighting";
+            this.Load += new System.EventHandler(this.AgricultureLighting_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pBox_Logo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
