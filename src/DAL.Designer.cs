@@ -586,6 +586,618 @@ namespace WindowsFormsApplication_TalraVio
         }
         #endregion
 
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lab_Model_Name = new Label();
+            this.write_dali_items = new RedCheckBox();
+            this.btn_DAL_Reset = new Button();
+            this.chkBox_ShortAddr = new RedCheckBox();
+            this.label1 = new Label();
+            this.radBar_ShortAddr = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_ShortAddr = new Label();
+            this.label3 = new Label();
+            this.rBt_DimmCurve_Log = new MakeRadioButton();
+            this.rBt_DimmCurve_Linear = new MakeRadioButton();
+            this.lab_DimmCurve = new Label();
+            this.label_Fade_Time = new Label();
+            this.radBar_FadeTime = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_FadeTime = new Label();
+            this.label_Fade_Rate = new Label();
+            this.radBar_FadeRate = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_FadeRate = new Label();
+            this.label5 = new Label();
+            this.radBar_MiniLev = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_MinimumLevel = new Label();
+            this.label6 = new Label();
+            this.radBar_MaxiLev = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_MaximumLevel = new Label();
+            this.chkBox_PowerOnLev = new RedCheckBox();
+            this.label7 = new Label();
+            this.radBar_PowerOnLev = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_PowerOnLevel = new Label();
+            this.chkBox_SystemFailureLev = new RedCheckBox();
+            this.label10 = new Label();
+            this.radBar_SystemFailureLev = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_SystemFailureLevel = new Label();
+            this.chkBox_EOF = new RedCheckBox();
+            this.label_EOF = new Label();
+            this.radBar_EOF = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_EOF_val = new Label();
+            this.label_DC_emergency = new Label();
+            this.SuspendLayout();
+            // 
+            // lab_Model_Name
+            // 
+            this.lab_Model_Name.AutoSize = true;
+            this.lab_Model_Name.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.lab_Model_Name.ForeColor = System.Drawing.Color.Gray;
+            this.lab_Model_Name.Location = new System.Drawing.Point(30, 18);
+            this.lab_Model_Name.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_Model_Name.Name = "lab_Model_Name";
+            this.lab_Model_Name.Size = new System.Drawing.Size(60, 28);
+            this.lab_Model_Name.TabIndex = 1;
+            this.lab_Model_Name.Text = "DALI";
+            // 
+            // write_dali_items
+            // 
+            this.write_dali_items.BackColor = System.Drawing.Color.Transparent;
+            this.write_dali_items.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.write_dali_items.BorderWidth = 2;
+            this.write_dali_items.CheckColor = System.Drawing.Color.White;
+            this.write_dali_items.CheckMarkLineWidth = 3;
+            this.write_dali_items.CheckMarkPadding = 2;
+            this.write_dali_items.CheckMarkSizeRatio = 0.7F;
+            this.write_dali_items.CornerRadius = 3;
+            this.write_dali_items.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.write_dali_items.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.write_dali_items.ForeColor = System.Drawing.Color.Gray;
+            this.write_dali_items.Location = new System.Drawing.Point(300, 20);
+            this.write_dali_items.Margin = new System.Windows.Forms.Padding(2);
+            this.write_dali_items.Name = "write_dali_items";
+            this.write_dali_items.Size = new System.Drawing.Size(200, 23);
+            this.write_dali_items.TabIndex = 2;
+            this.write_dali_items.Text = "Update DALI settings";
+            this.write_dali_items.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.write_dali_items.TextBoxWidth = -1;
+            this.write_dali_items.TextColor = System.Drawing.Color.Gray;
+            this.write_dali_items.TextSpacing = 8;
+            this.write_dali_items.UseVisualStyleBackColor = false;
+            // 
+            // btn_DAL_Reset
+            // 
+            this.btn_DAL_Reset.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_DAL_Reset.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.btn_DAL_Reset.ForeColor = System.Drawing.Color.Gray;
+            this.btn_DAL_Reset.Location = new System.Drawing.Point(720, 16);
+            this.btn_DAL_Reset.Name = "btn_DAL_Reset";
+            this.btn_DAL_Reset.Size = new System.Drawing.Size(120, 34);
+            this.btn_DAL_Reset.TabIndex = 3;
+            this.btn_DAL_Reset.Text = "Reset";
+            this.btn_DAL_Reset.UseVisualStyleBackColor = true;
+            this.btn_DAL_Reset.Click += new System.EventHandler(this.btn_DAL_Reset_Click);
+            // 
+            // chkBox_ShortAddr
+            // 
+            this.chkBox_ShortAddr.BackColor = System.Drawing.Color.Transparent;
+            this.chkBox_ShortAddr.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_ShortAddr.BorderWidth = 2;
+            this.chkBox_ShortAddr.CheckColor = System.Drawing.Color.White;
+            this.chkBox_ShortAddr.CheckMarkLineWidth = 3;
+            this.chkBox_ShortAddr.CheckMarkPadding = 2;
+            this.chkBox_ShortAddr.CheckMarkSizeRatio = 0.7F;
+            this.chkBox_ShortAddr.CornerRadius = 3;
+            this.chkBox_ShortAddr.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_ShortAddr.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBox_ShortAddr.ForeColor = System.Drawing.Color.Gray;
+            this.chkBox_ShortAddr.Location = new System.Drawing.Point(30, 73);
+            this.chkBox_ShortAddr.Margin = new System.Windows.Forms.Padding(2);
+            this.chkBox_ShortAddr.Name = "chkBox_ShortAddr";
+            this.chkBox_ShortAddr.Size = new System.Drawing.Size(24, 23);
+            this.chkBox_ShortAddr.TabIndex = 4;
+            this.chkBox_ShortAddr.Text = "";
+            this.chkBox_ShortAddr.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkBox_ShortAddr.TextBoxWidth = -1;
+            this.chkBox_ShortAddr.TextColor = System.Drawing.Color.Gray;
+            this.chkBox_ShortAddr.TextSpacing = 8;
+            this.chkBox_ShortAddr.UseVisualStyleBackColor = false;
+            this.chkBox_ShortAddr.CheckedChanged += new System.EventHandler(this.chkBox_WW_CheckedChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label1.ForeColor = System.Drawing.Color.Gray;
+            this.label1.Location = new System.Drawing.Point(60, 70);
+            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 28);
+            this.label1.TabIndex = 5;
+            this.label1.Text = "Short Address";
+            // 
+            // radBar_ShortAddr
+            // 
+            this.radBar_ShortAddr.Enabled = false;
+            this.radBar_ShortAddr.Location = new System.Drawing.Point(300, 70);
+            this.radBar_ShortAddr.Maximum = 63;
+            this.radBar_ShortAddr.Minimum = 0;
+            this.radBar_ShortAddr.Name = "radBar_ShortAddr";
+            this.radBar_ShortAddr.Size = new System.Drawing.Size(400, 30);
+            this.radBar_ShortAddr.TabIndex = 6;
+            this.radBar_ShortAddr.Value = 0;
+            this.radBar_ShortAddr.ValueChanged += new System.EventHandler(this.radBar_ShortAddr_ValueChanged);
+            // 
+            // lab_ShortAddr
+            // 
+            this.lab_ShortAddr.AutoSize = true;
+            this.lab_ShortAddr.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_ShortAddr.Location = new System.Drawing.Point(720, 70);
+            this.lab_ShortAddr.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_ShortAddr.Name = "lab_ShortAddr";
+            this.lab_ShortAddr.Size = new System.Drawing.Size(60, 28);
+            this.lab_ShortAddr.TabIndex = 7;
+            this.lab_ShortAddr.Text = "MASK";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label3.ForeColor = System.Drawing.Color.Gray;
+            this.label3.Location = new System.Drawing.Point(60, 110);
+            this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(140, 28);
+            this.label3.TabIndex = 8;
+            this.label3.Text = "Dimming Curve";
+            // 
+            // rBt_DimmCurve_Log
+            // 
+            this.rBt_DimmCurve_Log.BackColor = System.Drawing.Color.Transparent;
+            this.rBt_DimmCurve_Log.Checked = true;
+            this.rBt_DimmCurve_Log.CircleSpacing = 8;
+            this.rBt_DimmCurve_Log.CircleThickness = 2;
+            this.rBt_DimmCurve_Log.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.rBt_DimmCurve_Log.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.rBt_DimmCurve_Log.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.rBt_DimmCurve_Log.InnerCircleColor = System.Drawing.Color.Red;
+            this.rBt_DimmCurve_Log.InnerCircleSize = 8;
+            this.rBt_DimmCurve_Log.Location = new System.Drawing.Point(300, 112);
+            this.rBt_DimmCurve_Log.Name = "rBt_DimmCurve_Log";
+            this.rBt_DimmCurve_Log.OuterCircleColor = System.Drawing.Color.Silver;
+            this.rBt_DimmCurve_Log.OuterCircleSize = 16;
+            this.rBt_DimmCurve_Log.Size = new System.Drawing.Size(150, 24);
+            this.rBt_DimmCurve_Log.TabIndex = 9;
+            this.rBt_DimmCurve_Log.TabStop = true;
+            this.rBt_DimmCurve_Log.Text = "Logarithmic";
+            this.rBt_DimmCurve_Log.TextColor = System.Drawing.SystemColors.ControlText;
+            this.rBt_DimmCurve_Log.TextFont = new System.Drawing.Font("Segoe UI", 12F);
+            this.rBt_DimmCurve_Log.UseVisualStyleBackColor = false;
+            this.rBt_DimmCurve_Log.CheckedChanged += new System.EventHandler(this.rBt_DimmCurve_Log_CheckedChanged);
+            // 
+            // rBt_DimmCurve_Linear
+            // 
+            this.rBt_DimmCurve_Linear.BackColor = System.Drawing.Color.Transparent;
+            this.rBt_DimmCurve_Linear.CircleSpacing = 8;
+            this.rBt_DimmCurve_Linear.CircleThickness = 2;
+            this.rBt_DimmCurve_Linear.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.rBt_DimmCurve_Linear.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.rBt_DimmCurve_Linear.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.rBt_DimmCurve_Linear.InnerCircleColor = System.Drawing.Color.Red;
+            this.rBt_DimmCurve_Linear.InnerCircleSize = 8;
+            this.rBt_DimmCurve_Linear.Location = new System.Drawing.Point(470, 112);
+            this.rBt_DimmCurve_Linear.Name = "rBt_DimmCurve_Linear";
+            this.rBt_DimmCurve_Linear.OuterCircleColor = System.Drawing.Color.Silver;
+            this.rBt_DimmCurve_Linear.OuterCircleSize = 16;
+            this.rBt_DimmCurve_Linear.Size = new System.Drawing.Size(150, 24);
+            this.rBt_DimmCurve_Linear.TabIndex = 10;
+            this.rBt_DimmCurve_Linear.Text = "Linear";
+            this.rBt_DimmCurve_Linear.TextColor = System.Drawing.SystemColors.ControlText;
+            this.rBt_DimmCurve_Linear.TextFont = new System.Drawing.Font("Segoe UI", 12F);
+            this.rBt_DimmCurve_Linear.UseVisualStyleBackColor = false;
+            // 
+            // lab_DimmCurve
+            // 
+            this.lab_DimmCurve.AutoSize = true;
+            this.lab_DimmCurve.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_DimmCurve.Location = new System.Drawing.Point(720, 110);
+            this.lab_DimmCurve.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_DimmCurve.Name = "lab_DimmCurve";
+            this.lab_DimmCurve.Size = new System.Drawing.Size(110, 28);
+            this.lab_DimmCurve.TabIndex = 11;
+            this.lab_DimmCurve.Text = "logarithmic";
+            // 
+            // label_Fade_Time
+            // 
+            this.label_Fade_Time.AutoSize = true;
+            this.label_Fade_Time.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label_Fade_Time.ForeColor = System.Drawing.Color.Gray;
+            this.label_Fade_Time.Location = new System.Drawing.Point(60, 150);
+            this.label_Fade_Time.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_Fade_Time.Name = "label_Fade_Time";
+            this.label_Fade_Time.Size = new System.Drawing.Size(170, 28);
+            this.label_Fade_Time.TabIndex = 12;
+            this.label_Fade_Time.Text = "Fade Time (<0.7s)";
+            // 
+            // radBar_FadeTime
+            // 
+            this.radBar_FadeTime.Location = new System.Drawing.Point(300, 150);
+            this.radBar_FadeTime.Maximum = 15;
+            this.radBar_FadeTime.Minimum = 0;
+            this.radBar_FadeTime.Name = "radBar_FadeTime";
+            this.radBar_FadeTime.Size = new System.Drawing.Size(400, 30);
+            this.radBar_FadeTime.TabIndex = 13;
+            this.radBar_FadeTime.Value = 0;
+            this.radBar_FadeTime.ValueChanged += new System.EventHandler(this.radBar_FadeTime_ValueChanged);
+            // 
+            // lab_FadeTime
+            // 
+            this.lab_FadeTime.AutoSize = true;
+            this.lab_FadeTime.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_FadeTime.Location = new System.Drawing.Point(720, 150);
+            this.lab_FadeTime.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_FadeTime.Name = "lab_FadeTime";
+            this.lab_FadeTime.Size = new System.Drawing.Size(20, 28);
+            this.lab_FadeTime.TabIndex = 14;
+            this.lab_FadeTime.Text = "0";
+            // 
+            // label_Fade_Rate
+            // 
+            this.label_Fade_Rate.AutoSize = true;
+            this.label_Fade_Rate.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label_Fade_Rate.ForeColor = System.Drawing.Color.Gray;
+            this.label_Fade_Rate.Location = new System.Drawing.Point(60, 190);
+            this.label_Fade_Rate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_Fade_Rate.Name = "label_Fade_Rate";
+            this.label_Fade_Rate.Size = new System.Drawing.Size(210, 28);
+            this.label_Fade_Rate.TabIndex = 15;
+            this.label_Fade_Rate.Text = "Fade Rate (45 Steps/s)";
+            // 
+            // radBar_FadeRate
+            // 
+            this.radBar_FadeRate.Location = new System.Drawing.Point(300, 190);
+            this.radBar_FadeRate.Maximum = 15;
+            this.radBar_FadeRate.Minimum = 1;
+            this.radBar_FadeRate.Name = "radBar_FadeRate";
+            this.radBar_FadeRate.Size = new System.Drawing.Size(400, 30);
+            this.radBar_FadeRate.TabIndex = 16;
+            this.radBar_FadeRate.Value = 7;
+            this.radBar_FadeRate.ValueChanged += new System.EventHandler(this.radBar_FadeRate_ValueChanged);
+            // 
+            // lab_FadeRate
+            // 
+            this.lab_FadeRate.AutoSize = true;
+            this.lab_FadeRate.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_FadeRate.Location = new System.Drawing.Point(720, 190);
+            this.lab_FadeRate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_FadeRate.Name = "lab_FadeRate";
+            this.lab_FadeRate.Size = new System.Drawing.Size(20, 28);
+            this.lab_FadeRate.TabIndex = 17;
+            this.lab_FadeRate.Text = "7";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label5.ForeColor = System.Drawing.Color.Gray;
+            this.label5.Location = new System.Drawing.Point(60, 230);
+            this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(140, 28);
+            this.label5.TabIndex = 18;
+            this.label5.Text = "Minimum Level";
+            // 
+            // radBar_MiniLev
+            // 
+            this.radBar_MiniLev.Location = new System.Drawing.Point(300, 230);
+            this.radBar_MiniLev.Maximum = 254;
+            this.radBar_MiniLev.Minimum = 1;
+            this.radBar_MiniLev.Name = "radBar_MiniLev";
+            this.radBar_MiniLev.Size = new System.Drawing.Size(400, 30);
+            this.radBar_MiniLev.TabIndex = 19;
+            this.radBar_MiniLev.Value = 1;
+            this.radBar_MiniLev.ValueChanged += new System.EventHandler(this.radBar_MiniLev_ValueChanged);
+            // 
+            // lab_MinimumLevel
+            // 
+            this.lab_MinimumLevel.AutoSize = true;
+            this.lab_MinimumLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_MinimumLevel.Location = new System.Drawing.Point(720, 230);
+            this.lab_MinimumLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_MinimumLevel.Name = "lab_MinimumLevel";
+            this.lab_MinimumLevel.Size = new System.Drawing.Size(20, 28);
+            this.lab_MinimumLevel.TabIndex = 20;
+            this.lab_MinimumLevel.Text = "1";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label6.ForeColor = System.Drawing.Color.Gray;
+            this.label6.Location = new System.Drawing.Point(60, 270);
+            this.label6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(140, 28);
+            this.label6.TabIndex = 21;
+            this.label6.Text = "Maximum Level";
+            // 
+            // radBar_MaxiLev
+            // 
+            this.radBar_MaxiLev.Location = new System.Drawing.Point(300, 270);
+            this.radBar_MaxiLev.Maximum = 254;
+            this.radBar_MaxiLev.Minimum = 1;
+            this.radBar_MaxiLev.Name = "radBar_MaxiLev";
+            this.radBar_MaxiLev.Size = new System.Drawing.Size(400, 30);
+            this.radBar_MaxiLev.TabIndex = 22;
+            this.radBar_MaxiLev.Value = 254;
+            this.radBar_MaxiLev.ValueChanged += new System.EventHandler(this.radBar_MaxiLev_ValueChanged);
+            // 
+            // lab_MaximumLevel
+            // 
+            this.lab_MaximumLevel.AutoSize = true;
+            this.lab_MaximumLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_MaximumLevel.Location = new System.Drawing.Point(720, 270);
+            this.lab_MaximumLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_MaximumLevel.Name = "lab_MaximumLevel";
+            this.lab_MaximumLevel.Size = new System.Drawing.Size(40, 28);
+            this.lab_MaximumLevel.TabIndex = 23;
+            this.lab_MaximumLevel.Text = "254";
+            // 
+            // chkBox_PowerOnLev
+            // 
+            this.chkBox_PowerOnLev.BackColor = System.Drawing.Color.Transparent;
+            this.chkBox_PowerOnLev.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_PowerOnLev.BorderWidth = 2;
+            this.chkBox_PowerOnLev.Checked = true;
+            this.chkBox_PowerOnLev.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkBox_PowerOnLev.CheckColor = System.Drawing.Color.White;
+            this.chkBox_PowerOnLev.CheckMarkLineWidth = 3;
+            this.chkBox_PowerOnLev.CheckMarkPadding = 2;
+            this.chkBox_PowerOnLev.CheckMarkSizeRatio = 0.7F;
+            this.chkBox_PowerOnLev.CornerRadius = 3;
+            this.chkBox_PowerOnLev.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_PowerOnLev.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBox_PowerOnLev.ForeColor = System.Drawing.Color.Gray;
+            this.chkBox_PowerOnLev.Location = new System.Drawing.Point(30, 313);
+            this.chkBox_PowerOnLev.Margin = new System.Windows.Forms.Padding(2);
+            this.chkBox_PowerOnLev.Name = "chkBox_PowerOnLev";
+            this.chkBox_PowerOnLev.Size = new System.Drawing.Size(24, 23);
+            this.chkBox_PowerOnLev.TabIndex = 24;
+            this.chkBox_PowerOnLev.Text = "";
+            this.chkBox_PowerOnLev.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkBox_PowerOnLev.TextBoxWidth = -1;
+            this.chkBox_PowerOnLev.TextColor = System.Drawing.Color.Gray;
+            this.chkBox_PowerOnLev.TextSpacing = 8;
+            this.chkBox_PowerOnLev.UseVisualStyleBackColor = false;
+            this.chkBox_PowerOnLev.CheckedChanged += new System.EventHandler(this.chkBox_PowerOnLev_CheckedChanged);
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label7.ForeColor = System.Drawing.Color.Gray;
+            this.label7.Location = new System.Drawing.Point(60, 310);
+            this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(145, 28);
+            this.label7.TabIndex = 25;
+            this.label7.Text = "Power On Level";
+            // 
+            // radBar_PowerOnLev
+            // 
+            this.radBar_PowerOnLev.Location = new System.Drawing.Point(300, 310);
+            this.radBar_PowerOnLev.Maximum = 254;
+            this.radBar_PowerOnLev.Minimum = 0;
+            this.radBar_PowerOnLev.Name = "radBar_PowerOnLev";
+            this.radBar_PowerOnLev.Size = new System.Drawing.Size(400, 30);
+            this.radBar_PowerOnLev.TabIndex = 26;
+            this.radBar_PowerOnLev.Value = 254;
+            this.radBar_PowerOnLev.ValueChanged += new System.EventHandler(this.radBar_PowerOnLev_ValueChanged);
+            // 
+            // lab_PowerOnLevel
+            // 
+            this.lab_PowerOnLevel.AutoSize = true;
+            this.lab_PowerOnLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_PowerOnLevel.Location = new System.Drawing.Point(720, 310);
+            this.lab_PowerOnLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_PowerOnLevel.Name = "lab_PowerOnLevel";
+            this.lab_PowerOnLevel.Size = new System.Drawing.Size(40, 28);
+            this.lab_PowerOnLevel.TabIndex = 27;
+            this.lab_PowerOnLevel.Text = "254";
+            // 
+            // chkBox_SystemFailureLev
+            // 
+            this.chkBox_SystemFailureLev.BackColor = System.Drawing.Color.Transparent;
+            this.chkBox_SystemFailureLev.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_SystemFailureLev.BorderWidth = 2;
+            this.chkBox_SystemFailureLev.Checked = true;
+            this.chkBox_SystemFailureLev.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkBox_SystemFailureLev.CheckColor = System.Drawing.Color.White;
+            this.chkBox_SystemFailureLev.CheckMarkLineWidth = 3;
+            this.chkBox_SystemFailureLev.CheckMarkPadding = 2;
+            this.chkBox_SystemFailureLev.CheckMarkSizeRatio = 0.7F;
+            this.chkBox_SystemFailureLev.CornerRadius = 3;
+            this.chkBox_SystemFailureLev.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_SystemFailureLev.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBox_SystemFailureLev.ForeColor = System.Drawing.Color.Gray;
+            this.chkBox_SystemFailureLev.Location = new System.Drawing.Point(30, 353);
+            this.chkBox_SystemFailureLev.Margin = new System.Windows.Forms.Padding(2);
+            this.chkBox_SystemFailureLev.Name = "chkBox_SystemFailureLev";
+            this.chkBox_SystemFailureLev.Size = new System.Drawing.Size(24, 23);
+            this.chkBox_SystemFailureLev.TabIndex = 28;
+            this.chkBox_SystemFailureLev.Text = "";
+            this.chkBox_SystemFailureLev.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkBox_SystemFailureLev.TextBoxWidth = -1;
+            this.chkBox_SystemFailureLev.TextColor = System.Drawing.Color.Gray;
+            this.chkBox_SystemFailureLev.TextSpacing = 8;
+            this.chkBox_SystemFailureLev.UseVisualStyleBackColor = false;
+            this.chkBox_SystemFailureLev.CheckedChanged += new System.EventHandler(this.chkBox_SystemFailureLev_CheckedChanged);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label10.ForeColor = System.Drawing.Color.Gray;
+            this.label10.Location = new System.Drawing.Point(60, 350);
+            this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(190, 28);
+            this.label10.TabIndex = 29;
+            this.label10.Text = "System Failure Level";
+            // 
+            // radBar_SystemFailureLev
+            // 
+            this.radBar_SystemFailureLev.Location = new System.Drawing.Point(300, 350);
+            this.radBar_SystemFailureLev.Maximum = 254;
+            this.radBar_SystemFailureLev.Minimum = 0;
+            this.radBar_SystemFailureLev.Name = "radBar_SystemFailureLev";
+            this.radBar_SystemFailureLev.Size = new System.Drawing.Size(400, 30);
+            this.radBar_SystemFailureLev.TabIndex = 30;
+            this.radBar_SystemFailureLev.Value = 254;
+            this.radBar_SystemFailureLev.ValueChanged += new System.EventHandler(this.radBar_SystemFailureLev_ValueChanged);
+            // 
+            // lab_SystemFailureLevel
+            // 
+            this.lab_SystemFailureLevel.AutoSize = true;
+            this.lab_SystemFailureLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_SystemFailureLevel.Location = new System.Drawing.Point(720, 350);
+            this.lab_SystemFailureLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_SystemFailureLevel.Name = "lab_SystemFailureLevel";
+            this.lab_SystemFailureLevel.Size = new System.Drawing.Size(40, 28);
+            this.lab_SystemFailureLevel.TabIndex = 31;
+            this.lab_SystemFailureLevel.Text = "254";
+            // 
+            // chkBox_EOF
+            // 
+            this.chkBox_EOF.BackColor = System.Drawing.Color.Transparent;
+            this.chkBox_EOF.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_EOF.BorderWidth = 2;
+            this.chkBox_EOF.CheckColor = System.Drawing.Color.White;
+            this.chkBox_EOF.CheckMarkLineWidth = 3;
+            this.chkBox_EOF.CheckMarkPadding = 2;
+            this.chkBox_EOF.CheckMarkSizeRatio = 0.7F;
+            this.chkBox_EOF.CornerRadius = 3;
+            this.chkBox_EOF.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_EOF.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBox_EOF.ForeColor = System.Drawing.Color.Gray;
+            this.chkBox_EOF.Location = new System.Drawing.Point(30, 393);
+            this.chkBox_EOF.Margin = new System.Windows.Forms.Padding(2);
+            this.chkBox_EOF.Name = "chkBox_EOF";
+            this.chkBox_EOF.Size = new System.Drawing.Size(24, 23);
+            this.chkBox_EOF.TabIndex = 32;
+            this.chkBox_EOF.Text = "";
+            this.chkBox_EOF.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkBox_EOF.TextBoxWidth = -1;
+            this.chkBox_EOF.TextColor = System.Drawing.Color.Gray;
+            this.chkBox_EOF.TextSpacing = 8;
+            this.chkBox_EOF.UseVisualStyleBackColor = false;
+            this.chkBox_EOF.Visible = false;
+            this.chkBox_EOF.CheckedChanged += new System.EventHandler(this.chkBox_EOF_CheckedChanged);
+            // 
+            // label_EOF
+            // 
+            this.label_EOF.AutoSize = true;
+            this.label_EOF.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label_EOF.ForeColor = System.Drawing.Color.Gray;
+            this.label_EOF.Location = new System.Drawing.Point(60, 390);
+            this.label_EOF.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_EOF.Name = "label_EOF";
+            this.label_EOF.Size = new System.Drawing.Size(160, 28);
+            this.label_EOF.TabIndex = 33;
+            this.label_EOF.Text = "Emergency Level";
+            this.label_EOF.Visible = false;
+            // 
+            // radBar_EOF
+            // 
+            this.radBar_EOF.Enabled = false;
+            this.radBar_EOF.Location = new System.Drawing.Point(300, 390);
+            this.radBar_EOF.Maximum = 254;
+            this.radBar_EOF.Minimum = 0;
+            this.radBar_EOF.Name = "radBar_EOF";
+            this.radBar_EOF.Size = new System.Drawing.Size(400, 30);
+            this.radBar_EOF.TabIndex = 34;
+            this.radBar_EOF.Value = 254;
+            this.radBar_EOF.Visible = false;
+            this.radBar_EOF.ValueChanged += new System.EventHandler(this.radBar_EOF_ValueChanged);
+            // 
+            // lab_EOF_val
+            // 
+            this.lab_EOF_val.AutoSize = true;
+            this.lab_EOF_val.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_EOF_val.Location = new System.Drawing.Point(720, 390);
+            this.lab_EOF_val.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_EOF_val.Name = "lab_EOF_val";
+            this.lab_EOF_val.Size = new System.Drawing.Size(60, 28);
+            this.lab_EOF_val.TabIndex = 35;
+            this.lab_EOF_val.Text = "MASK";
+            this.lab_EOF_val.Visible = false;
+            // 
+            // label_DC_emergency
+            // 
+            this.label_DC_emergency.AutoSize = true;
+            this.label_DC_emergency.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.label_DC_emergency.ForeColor = System.Drawing.Color.Silver;
+            this.label_DC_emergency.Location = new System.Drawing.Point(60, 430);
+            this.label_DC_emergency.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_DC_emergency.Name = "label_DC_emergency";
+            this.label_DC_emergency.Size = new System.Drawing.Size(300, 20);
+            this.label_DC_emergency.TabIndex = 36;
+            this.label_DC_emergency.Text = "Emergency level on DC supply (EOF)";
+            this.label_DC_emergency.Visible = false;
+            // 
+            // DAL
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1249, 470);
+            this.Controls.Add(this.label_DC_emergency);
+            this.Controls.Add(this.lab_EOF_val);
+            this.Controls.Add(this.radBar_EOF);
+            this.Controls.Add(this.label_EOF);
+            this.Controls.Add(this.chkBox_EOF);
+            this.Controls.Add(this.lab_SystemFailureLevel);
+            this.Controls.Add(this.radBar_SystemFailureLev);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.chkBox_SystemFailureLev);
+            this.Controls.Add(this.lab_PowerOnLevel);
+            this.Controls.Add(this.radBar_PowerOnLev);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.chkBox_PowerOnLev);
+            this.Controls.Add(this.lab_MaximumLevel);
+            this.Controls.Add(this.radBar_MaxiLev);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.lab_MinimumLevel);
+            this.Controls.Add(this.radBar_MiniLev);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lab_FadeRate);
+            this.Controls.Add(this.radBar_FadeRate);
+            this.Controls.Add(this.label_Fade_Rate);
+            this.Controls.Add(this.lab_FadeTime);
+            this.Controls.Add(this.radBar_FadeTime);
+            this.Controls.Add(this.label_Fade_Time);
+            this.Controls.Add(this.lab_DimmCurve);
+            this.Controls.Add(this.rBt_DimmCurve_Linear);
+            this.Controls.Add(this.rBt_DimmCurve_Log);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lab_ShortAddr);
+            this.Controls.Add(this.radBar_ShortAddr);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.chkBox_ShortAddr);
+            this.Controls.Add(this.btn_DAL_Reset);
+            this.Controls.Add(this.write_dali_items);
+            this.Controls.Add(this.lab_Model_Name);
+            this.DoubleBuffered = true;
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "DAL";
+            this.Text = "DAL";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+
         #region 释放资源
         protected override void Dispose(bool disposing)
         {

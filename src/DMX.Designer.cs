@@ -227,6 +227,271 @@ namespace WindowsFormsApplication_TalraVio
         
         #endregion
 
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lab_Model_Name = new Label();
+            this.label1 = new Label();
+            this.radBar_ShortAddr = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_ShortAddr = new Label();
+            this.label4 = new Label();
+            this.radBtn_Curve_Log = new MakeRadioButton();
+            this.radBtn_Curve_Linear = new MakeRadioButton();
+            this.label5 = new Label();
+            this.chkBox_FailMode_En = new RedCheckBox();
+            this.label2 = new Label();
+            this.radBar_FailLevel = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_FailLevel = new Label();
+            this.label3 = new Label();
+            this.radBar_LossTime = new Telerik.WinControls.UI.RadTrackBar();
+            this.lab_LossTime = new Label();
+            this.SuspendLayout();
+            // 
+            // lab_Model_Name
+            // 
+            this.lab_Model_Name.AutoSize = true;
+            this.lab_Model_Name.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.lab_Model_Name.ForeColor = System.Drawing.Color.Gray;
+            this.lab_Model_Name.Location = new System.Drawing.Point(30, 18);
+            this.lab_Model_Name.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_Model_Name.Name = "lab_Model_Name";
+            this.lab_Model_Name.Size = new System.Drawing.Size(80, 28);
+            this.lab_Model_Name.TabIndex = 1;
+            this.lab_Model_Name.Text = "DMX512";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label1.ForeColor = System.Drawing.Color.Gray;
+            this.label1.Location = new System.Drawing.Point(30, 70);
+            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 28);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "DMX Address";
+            // 
+            // radBar_ShortAddr
+            // 
+            this.radBar_ShortAddr.Location = new System.Drawing.Point(300, 70);
+            this.radBar_ShortAddr.Maximum = 512;
+            this.radBar_ShortAddr.Minimum = 1;
+            this.radBar_ShortAddr.Name = "radBar_ShortAddr";
+            this.radBar_ShortAddr.Size = new System.Drawing.Size(400, 30);
+            this.radBar_ShortAddr.TabIndex = 3;
+            this.radBar_ShortAddr.Value = 1;
+            this.radBar_ShortAddr.ValueChanged += new System.EventHandler(this.radBar_ShortAddr_ValueChanged);
+            // 
+            // lab_ShortAddr
+            // 
+            this.lab_ShortAddr.AutoSize = true;
+            this.lab_ShortAddr.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_ShortAddr.Location = new System.Drawing.Point(720, 70);
+            this.lab_ShortAddr.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_ShortAddr.Name = "lab_ShortAddr";
+            this.lab_ShortAddr.Size = new System.Drawing.Size(20, 28);
+            this.lab_ShortAddr.TabIndex = 4;
+            this.lab_ShortAddr.Text = "1";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label4.ForeColor = System.Drawing.Color.Gray;
+            this.label4.Location = new System.Drawing.Point(30, 110);
+            this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(140, 28);
+            this.label4.TabIndex = 5;
+            this.label4.Text = "Dimming Curve";
+            // 
+            // radBtn_Curve_Log
+            // 
+            this.radBtn_Curve_Log.BackColor = System.Drawing.Color.Transparent;
+            this.radBtn_Curve_Log.CircleSpacing = 8;
+            this.radBtn_Curve_Log.CircleThickness = 2;
+            this.radBtn_Curve_Log.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.radBtn_Curve_Log.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.radBtn_Curve_Log.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.radBtn_Curve_Log.InnerCircleColor = System.Drawing.Color.Red;
+            this.radBtn_Curve_Log.InnerCircleSize = 8;
+            this.radBtn_Curve_Log.Location = new System.Drawing.Point(300, 112);
+            this.radBtn_Curve_Log.Name = "radBtn_Curve_Log";
+            this.radBtn_Curve_Log.OuterCircleColor = System.Drawing.Color.Silver;
+            this.radBtn_Curve_Log.OuterCircleSize = 16;
+            this.radBtn_Curve_Log.Size = new System.Drawing.Size(150, 24);
+            this.radBtn_Curve_Log.TabIndex = 6;
+            this.radBtn_Curve_Log.Text = "Logarithmic";
+            this.radBtn_Curve_Log.TextColor = System.Drawing.SystemColors.ControlText;
+            this.radBtn_Curve_Log.TextFont = new System.Drawing.Font("Segoe UI", 12F);
+            this.radBtn_Curve_Log.UseVisualStyleBackColor = false;
+            // 
+            // radBtn_Curve_Linear
+            // 
+            this.radBtn_Curve_Linear.BackColor = System.Drawing.Color.Transparent;
+            this.radBtn_Curve_Linear.Checked = true;
+            this.radBtn_Curve_Linear.CircleSpacing = 8;
+            this.radBtn_Curve_Linear.CircleThickness = 2;
+            this.radBtn_Curve_Linear.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.radBtn_Curve_Linear.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.radBtn_Curve_Linear.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.radBtn_Curve_Linear.InnerCircleColor = System.Drawing.Color.Red;
+            this.radBtn_Curve_Linear.InnerCircleSize = 8;
+            this.radBtn_Curve_Linear.Location = new System.Drawing.Point(470, 112);
+            this.radBtn_Curve_Linear.Name = "radBtn_Curve_Linear";
+            this.radBtn_Curve_Linear.OuterCircleColor = System.Drawing.Color.Silver;
+            this.radBtn_Curve_Linear.OuterCircleSize = 16;
+            this.radBtn_Curve_Linear.Size = new System.Drawing.Size(150, 24);
+            this.radBtn_Curve_Linear.TabIndex = 7;
+            this.radBtn_Curve_Linear.TabStop = true;
+            this.radBtn_Curve_Linear.Text = "Linear";
+            this.radBtn_Curve_Linear.TextColor = System.Drawing.SystemColors.ControlText;
+            this.radBtn_Curve_Linear.TextFont = new System.Drawing.Font("Segoe UI", 12F);
+            this.radBtn_Curve_Linear.UseVisualStyleBackColor = false;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label5.ForeColor = System.Drawing.Color.Gray;
+            this.label5.Location = new System.Drawing.Point(30, 150);
+            this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(95, 28);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "Fail Mode";
+            // 
+            // chkBox_FailMode_En
+            // 
+            this.chkBox_FailMode_En.BackColor = System.Drawing.Color.Transparent;
+            this.chkBox_FailMode_En.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_FailMode_En.BorderWidth = 2;
+            this.chkBox_FailMode_En.CheckColor = System.Drawing.Color.White;
+            this.chkBox_FailMode_En.CheckMarkLineWidth = 3;
+            this.chkBox_FailMode_En.CheckMarkPadding = 2;
+            this.chkBox_FailMode_En.CheckMarkSizeRatio = 0.7F;
+            this.chkBox_FailMode_En.CornerRadius = 3;
+            this.chkBox_FailMode_En.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
+            this.chkBox_FailMode_En.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkBox_FailMode_En.ForeColor = System.Drawing.Color.Gray;
+            this.chkBox_FailMode_En.Location = new System.Drawing.Point(300, 153);
+            this.chkBox_FailMode_En.Margin = new System.Windows.Forms.Padding(2);
+            this.chkBox_FailMode_En.Name = "chkBox_FailMode_En";
+            this.chkBox_FailMode_En.Size = new System.Drawing.Size(120, 23);
+            this.chkBox_FailMode_En.TabIndex = 9;
+            this.chkBox_FailMode_En.Text = "Enabled";
+            this.chkBox_FailMode_En.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkBox_FailMode_En.TextBoxWidth = -1;
+            this.chkBox_FailMode_En.TextColor = System.Drawing.Color.Gray;
+            this.chkBox_FailMode_En.TextSpacing = 8;
+            this.chkBox_FailMode_En.UseVisualStyleBackColor = false;
+            this.chkBox_FailMode_En.CheckedChanged += new System.EventHandler(this.chkBox_FailMode_En_CheckedChanged);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label2.ForeColor = System.Drawing.Color.Gray;
+            this.label2.Location = new System.Drawing.Point(30, 190);
+            this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(95, 28);
+            this.label2.TabIndex = 10;
+            this.label2.Text = "Fail Level";
+            // 
+            // radBar_FailLevel
+            // 
+            this.radBar_FailLevel.Location = new System.Drawing.Point(300, 190);
+            this.radBar_FailLevel.Maximum = 255;
+            this.radBar_FailLevel.Minimum = 0;
+            this.radBar_FailLevel.Name = "radBar_FailLevel";
+            this.radBar_FailLevel.Size = new System.Drawing.Size(400, 30);
+            this.radBar_FailLevel.TabIndex = 11;
+            this.radBar_FailLevel.Value = 255;
+            this.radBar_FailLevel.Visible = false;
+            this.radBar_FailLevel.ValueChanged += new System.EventHandler(this.radBar_FailLevel_ValueChanged);
+            // 
+            // lab_FailLevel
+            // 
+            this.lab_FailLevel.AutoSize = true;
+            this.lab_FailLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_FailLevel.Location = new System.Drawing.Point(720, 190);
+            this.lab_FailLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_FailLevel.Name = "lab_FailLevel";
+            this.lab_FailLevel.Size = new System.Drawing.Size(40, 28);
+            this.lab_FailLevel.TabIndex = 12;
+            this.lab_FailLevel.Text = "255";
+            this.lab_FailLevel.Visible = false;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.label3.ForeColor = System.Drawing.Color.Gray;
+            this.label3.Location = new System.Drawing.Point(30, 230);
+            this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(125, 28);
+            this.label3.TabIndex = 13;
+            this.label3.Text = "Loss Time (s)";
+            // 
+            // radBar_LossTime
+            // 
+            this.radBar_LossTime.Location = new System.Drawing.Point(300, 230);
+            this.radBar_LossTime.Maximum = 255;
+            this.radBar_LossTime.Minimum = 0;
+            this.radBar_LossTime.Name = "radBar_LossTime";
+            this.radBar_LossTime.Size = new System.Drawing.Size(400, 30);
+            this.radBar_LossTime.TabIndex = 14;
+            this.radBar_LossTime.Value = 100;
+            this.radBar_LossTime.Visible = false;
+            this.radBar_LossTime.ValueChanged += new System.EventHandler(this.radBar_LossTime_ValueChanged);
+            // 
+            // lab_LossTime
+            // 
+            this.lab_LossTime.AutoSize = true;
+            this.lab_LossTime.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.lab_LossTime.Location = new System.Drawing.Point(720, 230);
+            this.lab_LossTime.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lab_LossTime.Name = "lab_LossTime";
+            this.lab_LossTime.Size = new System.Drawing.Size(30, 28);
+            this.lab_LossTime.TabIndex = 15;
+            this.lab_LossTime.Text = "10";
+            this.lab_LossTime.Visible = false;
+            // 
+            // DMX
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1249, 290);
+            this.Controls.Add(this.lab_LossTime);
+            this.Controls.Add(this.radBar_LossTime);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lab_FailLevel);
+            this.Controls.Add(this.radBar_FailLevel);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.chkBox_FailMode_En);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.radBtn_Curve_Linear);
+            this.Controls.Add(this.radBtn_Curve_Log);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lab_ShortAddr);
+            this.Controls.Add(this.radBar_ShortAddr);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lab_Model_Name);
+            this.DoubleBuffered = true;
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "DMX";
+            this.Text = "DMX";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+
         #region 释放资源
         /// <summary>
         /// 释放资源（Form Dispose 重写）
