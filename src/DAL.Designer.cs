@@ -656,7 +656,7 @@ namespace WindowsFormsApplication_TalraVio
             this.write_dali_items.Location = new System.Drawing.Point(300, 20);
             this.write_dali_items.Margin = new System.Windows.Forms.Padding(2);
             this.write_dali_items.Name = "write_dali_items";
-            this.write_dali_items.Size = new System.Drawing.Size(200, 23);
+            this.write_dali_items.Size = new System.Drawing.Size(240, 23);
             this.write_dali_items.TabIndex = 2;
             this.write_dali_items.Text = "Update DALI settings";
             this.write_dali_items.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
@@ -744,7 +744,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label3.AutoSize = true;
             this.label3.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label3.ForeColor = System.Drawing.Color.Gray;
-            this.label3.Location = new System.Drawing.Point(60, 110);
+            this.label3.Location = new System.Drawing.Point(60, 108);
             this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(140, 28);
@@ -762,7 +762,7 @@ namespace WindowsFormsApplication_TalraVio
             this.rBt_DimmCurve_Log.ForeColor = System.Drawing.SystemColors.GrayText;
             this.rBt_DimmCurve_Log.InnerCircleColor = System.Drawing.Color.Red;
             this.rBt_DimmCurve_Log.InnerCircleSize = 8;
-            this.rBt_DimmCurve_Log.Location = new System.Drawing.Point(300, 112);
+            this.rBt_DimmCurve_Log.Location = new System.Drawing.Point(300, 110);
             this.rBt_DimmCurve_Log.Name = "rBt_DimmCurve_Log";
             this.rBt_DimmCurve_Log.OuterCircleColor = System.Drawing.Color.Silver;
             this.rBt_DimmCurve_Log.OuterCircleSize = 16;
@@ -785,7 +785,7 @@ namespace WindowsFormsApplication_TalraVio
             this.rBt_DimmCurve_Linear.ForeColor = System.Drawing.SystemColors.GrayText;
             this.rBt_DimmCurve_Linear.InnerCircleColor = System.Drawing.Color.Red;
             this.rBt_DimmCurve_Linear.InnerCircleSize = 8;
-            this.rBt_DimmCurve_Linear.Location = new System.Drawing.Point(470, 112);
+            this.rBt_DimmCurve_Linear.Location = new System.Drawing.Point(470, 110);
             this.rBt_DimmCurve_Linear.Name = "rBt_DimmCurve_Linear";
             this.rBt_DimmCurve_Linear.OuterCircleColor = System.Drawing.Color.Silver;
             this.rBt_DimmCurve_Linear.OuterCircleSize = 16;
@@ -800,7 +800,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_DimmCurve.AutoSize = true;
             this.lab_DimmCurve.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_DimmCurve.Location = new System.Drawing.Point(720, 110);
+            this.lab_DimmCurve.Location = new System.Drawing.Point(720, 108);
             this.lab_DimmCurve.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_DimmCurve.Name = "lab_DimmCurve";
             this.lab_DimmCurve.Size = new System.Drawing.Size(110, 28);
@@ -812,7 +812,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label_Fade_Time.AutoSize = true;
             this.label_Fade_Time.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label_Fade_Time.ForeColor = System.Drawing.Color.Gray;
-            this.label_Fade_Time.Location = new System.Drawing.Point(60, 150);
+            this.label_Fade_Time.Location = new System.Drawing.Point(60, 146);
             this.label_Fade_Time.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label_Fade_Time.Name = "label_Fade_Time";
             this.label_Fade_Time.Size = new System.Drawing.Size(170, 28);
@@ -821,7 +821,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_FadeTime
             // 
-            this.radBar_FadeTime.Location = new System.Drawing.Point(300, 150);
+            this.radBar_FadeTime.Location = new System.Drawing.Point(300, 146);
             this.radBar_FadeTime.Maximum = 15;
             this.radBar_FadeTime.Minimum = 0;
             this.radBar_FadeTime.Name = "radBar_FadeTime";
@@ -834,7 +834,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_FadeTime.AutoSize = true;
             this.lab_FadeTime.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_FadeTime.Location = new System.Drawing.Point(720, 150);
+            this.lab_FadeTime.Location = new System.Drawing.Point(720, 146);
             this.lab_FadeTime.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_FadeTime.Name = "lab_FadeTime";
             this.lab_FadeTime.Size = new System.Drawing.Size(20, 28);
@@ -846,7 +846,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label_Fade_Rate.AutoSize = true;
             this.label_Fade_Rate.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label_Fade_Rate.ForeColor = System.Drawing.Color.Gray;
-            this.label_Fade_Rate.Location = new System.Drawing.Point(60, 190);
+            this.label_Fade_Rate.Location = new System.Drawing.Point(60, 184);
             this.label_Fade_Rate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label_Fade_Rate.Name = "label_Fade_Rate";
             this.label_Fade_Rate.Size = new System.Drawing.Size(210, 28);
@@ -855,7 +855,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_FadeRate
             // 
-            this.radBar_FadeRate.Location = new System.Drawing.Point(300, 190);
+            this.radBar_FadeRate.Location = new System.Drawing.Point(300, 184);
             this.radBar_FadeRate.Maximum = 15;
             this.radBar_FadeRate.Minimum = 1;
             this.radBar_FadeRate.Name = "radBar_FadeRate";
@@ -868,7 +868,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_FadeRate.AutoSize = true;
             this.lab_FadeRate.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_FadeRate.Location = new System.Drawing.Point(720, 190);
+            this.lab_FadeRate.Location = new System.Drawing.Point(720, 184);
             this.lab_FadeRate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_FadeRate.Name = "lab_FadeRate";
             this.lab_FadeRate.Size = new System.Drawing.Size(20, 28);
@@ -880,7 +880,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label5.ForeColor = System.Drawing.Color.Gray;
-            this.label5.Location = new System.Drawing.Point(60, 230);
+            this.label5.Location = new System.Drawing.Point(60, 222);
             this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(140, 28);
@@ -889,7 +889,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_MiniLev
             // 
-            this.radBar_MiniLev.Location = new System.Drawing.Point(300, 230);
+            this.radBar_MiniLev.Location = new System.Drawing.Point(300, 222);
             this.radBar_MiniLev.Maximum = 254;
             this.radBar_MiniLev.Minimum = 1;
             this.radBar_MiniLev.Name = "radBar_MiniLev";
@@ -902,7 +902,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_MinimumLevel.AutoSize = true;
             this.lab_MinimumLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_MinimumLevel.Location = new System.Drawing.Point(720, 230);
+            this.lab_MinimumLevel.Location = new System.Drawing.Point(720, 222);
             this.lab_MinimumLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_MinimumLevel.Name = "lab_MinimumLevel";
             this.lab_MinimumLevel.Size = new System.Drawing.Size(20, 28);
@@ -914,7 +914,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label6.AutoSize = true;
             this.label6.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label6.ForeColor = System.Drawing.Color.Gray;
-            this.label6.Location = new System.Drawing.Point(60, 270);
+            this.label6.Location = new System.Drawing.Point(60, 260);
             this.label6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(140, 28);
@@ -923,7 +923,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_MaxiLev
             // 
-            this.radBar_MaxiLev.Location = new System.Drawing.Point(300, 270);
+            this.radBar_MaxiLev.Location = new System.Drawing.Point(300, 260);
             this.radBar_MaxiLev.Maximum = 254;
             this.radBar_MaxiLev.Minimum = 1;
             this.radBar_MaxiLev.Name = "radBar_MaxiLev";
@@ -936,7 +936,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_MaximumLevel.AutoSize = true;
             this.lab_MaximumLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_MaximumLevel.Location = new System.Drawing.Point(720, 270);
+            this.lab_MaximumLevel.Location = new System.Drawing.Point(720, 260);
             this.lab_MaximumLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_MaximumLevel.Name = "lab_MaximumLevel";
             this.lab_MaximumLevel.Size = new System.Drawing.Size(40, 28);
@@ -958,7 +958,7 @@ namespace WindowsFormsApplication_TalraVio
             this.chkBox_PowerOnLev.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.chkBox_PowerOnLev.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkBox_PowerOnLev.ForeColor = System.Drawing.Color.Gray;
-            this.chkBox_PowerOnLev.Location = new System.Drawing.Point(30, 313);
+            this.chkBox_PowerOnLev.Location = new System.Drawing.Point(30, 301);
             this.chkBox_PowerOnLev.Margin = new System.Windows.Forms.Padding(2);
             this.chkBox_PowerOnLev.Name = "chkBox_PowerOnLev";
             this.chkBox_PowerOnLev.Size = new System.Drawing.Size(24, 23);
@@ -976,7 +976,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label7.AutoSize = true;
             this.label7.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label7.ForeColor = System.Drawing.Color.Gray;
-            this.label7.Location = new System.Drawing.Point(60, 310);
+            this.label7.Location = new System.Drawing.Point(60, 298);
             this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(145, 28);
@@ -985,7 +985,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_PowerOnLev
             // 
-            this.radBar_PowerOnLev.Location = new System.Drawing.Point(300, 310);
+            this.radBar_PowerOnLev.Location = new System.Drawing.Point(300, 298);
             this.radBar_PowerOnLev.Maximum = 254;
             this.radBar_PowerOnLev.Minimum = 0;
             this.radBar_PowerOnLev.Name = "radBar_PowerOnLev";
@@ -998,7 +998,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_PowerOnLevel.AutoSize = true;
             this.lab_PowerOnLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_PowerOnLevel.Location = new System.Drawing.Point(720, 310);
+            this.lab_PowerOnLevel.Location = new System.Drawing.Point(720, 298);
             this.lab_PowerOnLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_PowerOnLevel.Name = "lab_PowerOnLevel";
             this.lab_PowerOnLevel.Size = new System.Drawing.Size(40, 28);
@@ -1020,7 +1020,7 @@ namespace WindowsFormsApplication_TalraVio
             this.chkBox_SystemFailureLev.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.chkBox_SystemFailureLev.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkBox_SystemFailureLev.ForeColor = System.Drawing.Color.Gray;
-            this.chkBox_SystemFailureLev.Location = new System.Drawing.Point(30, 353);
+            this.chkBox_SystemFailureLev.Location = new System.Drawing.Point(30, 339);
             this.chkBox_SystemFailureLev.Margin = new System.Windows.Forms.Padding(2);
             this.chkBox_SystemFailureLev.Name = "chkBox_SystemFailureLev";
             this.chkBox_SystemFailureLev.Size = new System.Drawing.Size(24, 23);
@@ -1038,7 +1038,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label10.AutoSize = true;
             this.label10.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label10.ForeColor = System.Drawing.Color.Gray;
-            this.label10.Location = new System.Drawing.Point(60, 350);
+            this.label10.Location = new System.Drawing.Point(60, 336);
             this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(190, 28);
@@ -1047,7 +1047,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             // radBar_SystemFailureLev
             // 
-            this.radBar_SystemFailureLev.Location = new System.Drawing.Point(300, 350);
+            this.radBar_SystemFailureLev.Location = new System.Drawing.Point(300, 336);
             this.radBar_SystemFailureLev.Maximum = 254;
             this.radBar_SystemFailureLev.Minimum = 0;
             this.radBar_SystemFailureLev.Name = "radBar_SystemFailureLev";
@@ -1060,7 +1060,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_SystemFailureLevel.AutoSize = true;
             this.lab_SystemFailureLevel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_SystemFailureLevel.Location = new System.Drawing.Point(720, 350);
+            this.lab_SystemFailureLevel.Location = new System.Drawing.Point(720, 336);
             this.lab_SystemFailureLevel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_SystemFailureLevel.Name = "lab_SystemFailureLevel";
             this.lab_SystemFailureLevel.Size = new System.Drawing.Size(40, 28);
@@ -1080,7 +1080,7 @@ namespace WindowsFormsApplication_TalraVio
             this.chkBox_EOF.FillColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.chkBox_EOF.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkBox_EOF.ForeColor = System.Drawing.Color.Gray;
-            this.chkBox_EOF.Location = new System.Drawing.Point(30, 393);
+            this.chkBox_EOF.Location = new System.Drawing.Point(30, 377);
             this.chkBox_EOF.Margin = new System.Windows.Forms.Padding(2);
             this.chkBox_EOF.Name = "chkBox_EOF";
             this.chkBox_EOF.Size = new System.Drawing.Size(24, 23);
@@ -1099,7 +1099,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label_EOF.AutoSize = true;
             this.label_EOF.Font = new System.Drawing.Font("Segoe UI", 12F);
             this.label_EOF.ForeColor = System.Drawing.Color.Gray;
-            this.label_EOF.Location = new System.Drawing.Point(60, 390);
+            this.label_EOF.Location = new System.Drawing.Point(60, 374);
             this.label_EOF.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label_EOF.Name = "label_EOF";
             this.label_EOF.Size = new System.Drawing.Size(160, 28);
@@ -1110,7 +1110,7 @@ namespace WindowsFormsApplication_TalraVio
             // radBar_EOF
             // 
             this.radBar_EOF.Enabled = false;
-            this.radBar_EOF.Location = new System.Drawing.Point(300, 390);
+            this.radBar_EOF.Location = new System.Drawing.Point(300, 374);
             this.radBar_EOF.Maximum = 254;
             this.radBar_EOF.Minimum = 0;
             this.radBar_EOF.Name = "radBar_EOF";
@@ -1124,7 +1124,7 @@ namespace WindowsFormsApplication_TalraVio
             // 
             this.lab_EOF_val.AutoSize = true;
             this.lab_EOF_val.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
-            this.lab_EOF_val.Location = new System.Drawing.Point(720, 390);
+            this.lab_EOF_val.Location = new System.Drawing.Point(720, 374);
             this.lab_EOF_val.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lab_EOF_val.Name = "lab_EOF_val";
             this.lab_EOF_val.Size = new System.Drawing.Size(60, 28);
@@ -1137,7 +1137,7 @@ namespace WindowsFormsApplication_TalraVio
             this.label_DC_emergency.AutoSize = true;
             this.label_DC_emergency.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.label_DC_emergency.ForeColor = System.Drawing.Color.Silver;
-            this.label_DC_emergency.Location = new System.Drawing.Point(60, 430);
+            this.label_DC_emergency.Location = new System.Drawing.Point(60, 412);
             this.label_DC_emergency.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.label_DC_emergency.Name = "label_DC_emergency";
             this.label_DC_emergency.Size = new System.Drawing.Size(300, 20);
@@ -1150,7 +1150,7 @@ namespace WindowsFormsApplication_TalraVio
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1249, 470);
+            this.ClientSize = new System.Drawing.Size(1249, 453);
             this.Controls.Add(this.label_DC_emergency);
             this.Controls.Add(this.lab_EOF_val);
             this.Controls.Add(this.radBar_EOF);

@@ -465,7 +465,7 @@ namespace WindowsFormsApplication_TalraVio
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1249, 290);
+            this.ClientSize = new System.Drawing.Size(1249, 453);
             this.Controls.Add(this.lab_LossTime);
             this.Controls.Add(this.radBar_LossTime);
             this.Controls.Add(this.label3);

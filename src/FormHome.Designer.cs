@@ -235,7 +235,7 @@ namespace WindowsFormsApplication_TalraVio
             this.Flag_OK.FlatAppearance.MouseDownBackColor = Color.White;
             this.Flag_OK.FlatAppearance.MouseOverBackColor = Color.White;
             this.Flag_OK.FlatStyle = FlatStyle.Flat;
-            this.Flag_OK.Location = new Point(1143, 69);
+            this.Flag_OK.Location = new Point(990, 69);
             this.Flag_OK.Name = "Flag_OK";
             this.Flag_OK.Size = new Size(71, 64);
             this.Flag_OK.TabIndex = 16;
@@ -547,7 +547,7 @@ namespace WindowsFormsApplication_TalraVio
             this.chart_Main.ChartAreas.Add(chartArea1);
             legend1.Name = "Legend1";
             this.chart_Main.Legends.Add(legend1);
-            this.chart_Main.Location = new Point(560, 190);
+            this.chart_Main.Location = new Point(540, 190);
             this.chart_Main.Name = "chart_Main";
             this.chart_Main.Palette = ChartColorPalette.None;
             series1.ChartArea = "ChartArea1";
@@ -562,7 +562,7 @@ namespace WindowsFormsApplication_TalraVio
             this.chart_Main.Series.Add(series1);
             this.chart_Main.Series.Add(series2);
             this.chart_Main.Series.Add(series3);
-            this.chart_Main.Size = new Size(654, 440);
+            this.chart_Main.Size = new Size(520, 440);
             this.chart_Main.TabIndex = 31;
             this.chart_Main.Text = "chart1";
             // 

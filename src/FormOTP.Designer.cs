@@ -258,7 +258,7 @@ namespace WindowsFormsApplication_TalraVio
             series1.Legend = "Legend1";
             series1.Name = "Series1";
             this.chart_OTP.Series.Add(series1);
-            this.chart_OTP.Size = new Size(760, 370);
+            this.chart_OTP.Size = new Size(590, 370);
             this.chart_OTP.TabIndex = 16;
             this.chart_OTP.Text = "chart1";
             // 
