@@ -16,7 +16,7 @@ using System.Text;
 
 namespace Devices
 {
-    static class TagImage
+    public static class TagImage
     {
         public static int Make(string[] args)
         {
