@@ -24,7 +24,7 @@ namespace TalraVio.Tests
             if (main != null)
             {
                 Ui.Call(main, "StopAllProgramProcess");
-                Ui.Pump(2000, () => Ui.Field<byte>(main, "bStatus_NFC_Read_In_Process") == 0
+                Ui.Pump(4000, () => Ui.Field<byte>(main, "bStatus_NFC_Read_In_Process") == 0
                                  && Ui.Field<byte>(main, "bStatus_NFC_Write_In_Process") == 0);
                 main.Close();
             }
@@ -75,13 +75,13 @@ namespace TalraVio.Tests
         public void ReadTakesNoGroupWithABadChecksum()
         {
             byte[] image = File.ReadAllBytes(tag);
-            image[32 * 4] ^= 0x01;                      // set current 500 -> 756, checksum left as it was
+            image[32 * 4] ^= 0x02;                      // set current 500 -> 1012, checksum left as it was
             File.WriteAllBytes(tag, image);
             main = Ui.Start(DialogResult.OK);
             Ui.Field<ToolStripButton>(main, "tBtn_Read").PerformClick();
             Assert.True(Ui.Pump(5000, () => Home.GetDrvModel() == "TV-100W"));
             Assert.False(Ui.Pump(2000, () => Status == Ui.Field<string>(main, "str_Read_End_OK")));
-            Assert.NotEqual(756, Home.GetIoutSet());
+            Assert.NotEqual(1012, Home.GetIoutSet());
         }
     }
 }
