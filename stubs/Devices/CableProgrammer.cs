@@ -2,7 +2,7 @@
 // (the program opens the link as its serial port, 115200 8N1).
 //
 //   Devices.exe cable <link-path> <driver-values-file> [--model M] [--channels N] [--imin A]
-//                     [--imax B] [--kind agriculture|sports] [--fw X.Y] [--version X.Y.Z] [--pmax W]
+//                     [--imax B] [--iout C] [--kind agriculture|sports] [--fw X.Y] [--version X.Y.Z] [--pmax W]
 //
 // Frames both ways: 55, frame length - 2, type, FF FF FF, command, data..., checksum
 // (CheckSum.CRC over everything after the 55). Type 05 asks for a value (EE and F6 carry the
@@ -44,7 +44,7 @@ namespace Devices
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: Devices.exe cable <link-path> <driver-values-file> [--model M --channels N --imin A --imax B --kind agriculture|sports --fw X.Y --version X.Y.Z --pmax W]");
+                Console.Error.WriteLine("usage: Devices.exe cable <link-path> <driver-values-file> [--model M --channels N --imin A --imax B --iout C --kind agriculture|sports --fw X.Y --version X.Y.Z --pmax W]");
                 return 2;
             }
             string linkPath = args[0];
@@ -177,13 +177,14 @@ namespace Devices
 
         static byte[] Dotted(string text) => text.Split('.').Select(p => byte.Parse(p, CultureInfo.InvariantCulture)).ToArray();
 
-        /// <summary>A new driver: the factory data from the options, the settings at their defaults.</summary>
+        /// <summary>A new driver: the factory data and the set current from the options, the other settings at their defaults.</summary>
         static void MakeDriver(Dictionary<string, string> opt)
         {
             string Opt(string key, string def) => opt.TryGetValue(key, out string v) ? v : def;
             int channels = int.Parse(Opt("channels", "1"), CultureInfo.InvariantCulture);
             int imin = int.Parse(Opt("imin", "350"), CultureInfo.InvariantCulture);
             int imax = int.Parse(Opt("imax", "1050"), CultureInfo.InvariantCulture);
+            int iout = int.Parse(Opt("iout", imax.ToString()), CultureInfo.InvariantCulture);
             int pmax = int.Parse(Opt("pmax", "600"), CultureInfo.InvariantCulture);
             bool sports = Opt("kind", "agriculture") == "sports";
             byte[] model = Encoding.ASCII.GetBytes(Opt("model", channels > 1 ? "LED-DRIVER-" + channels : "LED-DRIVER"));
@@ -206,7 +207,7 @@ namespace Devices
             {
                 values["channels"] = new byte[] { 0xFF };
                 values[Key("range", 0xFF)] = Words(imin, imax);
-                values[Key("value", 0xFF)] = Words(imax);
+                values[Key("value", 0xFF)] = Words(iout);
                 return;
             }
             // Channels are selected by number (0-4); AC, AD, AE and AF select the power limits,
@@ -215,7 +216,7 @@ namespace Devices
             for (byte ch = 0; ch <= 4; ch++)
             {
                 values[Key("range", ch)] = sports ? Words(imin, imax) : Words(imin, imax, pmax);
-                values[Key("value", ch)] = Words(imax, 300);
+                values[Key("value", ch)] = Words(iout, 300);
             }
             values[Key("value", 0xAC)] = sports ? Words(0xFFFF) : Words(pmax, 0);
             values[Key("value", 0xAD)] = Words(1);
