@@ -22,7 +22,7 @@ namespace TalraVio.Tests
             public CableProgrammer(string options)
             {
                 File.Delete(ValuesFile);
-                string exe = Path.Combine(Path.GetDirectoryName(typeof(CableTests).Assembly.Location), "Devices.exe");
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices.exe");
                 process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" cable {ConfigurationManager.AppSettings["CBL_Port"]} {ValuesFile} --version 1.2.0 {options}")
                 {
                     UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
