@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Devices;
 using WindowsFormsApplication_TalraVio;
 using Xunit;
 
@@ -40,24 +42,30 @@ namespace TalraVio.Tests
         }
 
         [Fact]
-        public void LuminaireDataPageKeepsWhatTheTagReadGivesIt()
+        public void Gen1ReadFillsTheLuminaireDataPageWithTheTagsValues()
         {
+            string tag = Path.GetTempFileName();
+            TagImage.Make(new[] { tag, "--model", "LED-075W-C1050-AR-D", "--imax", "1050", "--imin", "700", "--iset", "1050" });
+            byte[] image = File.ReadAllBytes(tag);
+            // Block 88: GTIN, ID number, life, temperature, year, week, four words, 24-bit lumen, CRI.
+            Group(image, 88, 0x01, 0x23, 0x45, 0x67, 0x89, 0xAB, 0xFF, 0xEE, 0xDD, 0xCC, 0xBB, 0xAA, 0x99, 0x88,
+                  50, 85, 24, 13, 0x00, 0x96, 0x00, 0x0F, 0x00, 0xDC, 0x00, 0xF0, 0xFF, 0xFF, 0xFE, 80);
+            // Block 104: CCT, distribution type, a colour starting with a zero byte, rated starts at 27.
+            Group(image, 104, new byte[] { 0x0F, 0xA0, 3 }.Concat(new byte[24]).Concat(new byte[] { 0xFF, 0xFF }).ToArray());
+            // Blocks 112/120: the first 30 ID bytes with their zeros, then a second part up to its zero.
+            Group(image, 112, Encoding.ASCII.GetBytes("LUM-A\0\0x".PadRight(30, '\0')));
+            Group(image, 120, Encoding.ASCII.GetBytes("B7\0z"));
+            File.WriteAllBytes(tag, image);
+            Environment.SetEnvironmentVariable("TALRAVIO_TAG_IMAGE", tag);
             var main = Ui.Start(DialogResult.OK);
             try
             {
-                var page = Ui.Field<D4i_LumInfo>(main, "frmLumInfo");
-                // Group 88: GTIN, ID number, life, temperature, year, week, four words, 24-bit lumen, CRI.
-                Read(main, "LoadD4iLumAllInfo", page, new byte[] {
-                    0x01, 0x23, 0x45, 0x67, 0x89, 0xAB, 0xFF, 0xEE, 0xDD, 0xCC, 0xBB, 0xAA, 0x99, 0x88,
-                    50, 85, 24, 13, 0x00, 0x96, 0x00, 0x0F, 0x00, 0xDC, 0x00, 0xF0, 0xFF, 0xFF, 0xFE, 80 });
-                // Group 104: CCT, distribution type, colour starting with a zero byte, rated starts, DPS.
-                var opt = new byte[32];
-                opt[0] = 0x0F; opt[1] = 0xA0; opt[2] = 3; opt[27] = 0xFF; opt[28] = 0xFF;
-                Read(main, "LoadD4iOpticalDpsInfo", page, opt, Ui.Field<D4i_DPS>(main, "frmDPS"));
-                // ID string: the first 30 bytes with their zeros, then the second part up to its zero.
-                Read(main, "LoadD4iIdString", page, Encoding.ASCII.GetBytes("LUM-A\0\0x".PadRight(30, '\0')));
-                Read(main, "LoadD4iAppendIdString", page, Encoding.ASCII.GetBytes("B7\0z".PadRight(30, '\0')));
+                Ui.Field<ToolStripButton>(main, "tBtn_Read").PerformClick();
+                Assert.True(Ui.Pump(15000, () => Ui.Field<Label>(main, "label_STATUS").Text == Ui.Field<string>(main, "str_Read_End_OK")));
+                Ui.Field<ToolStripButton>(main, "tBtn_LumInfo").PerformClick();
 
+                var page = Ui.Field<D4i_LumInfo>(main, "frmLumInfo");
+                Assert.True(page.Visible);
                 Assert.Equal(0x0123456789ABUL, page.Get_GTIN());
                 Assert.Equal(0xFFEEDDCCBBAA9988UL, page.Get_ID_Number());
                 Assert.Equal(new byte[] { 50, 85, 24, 13, 80, 3 },
@@ -68,18 +76,21 @@ namespace TalraVio.Tests
                 Assert.Null(page.Get_Color());
                 Assert.Equal("LUM-A\0\0x".PadRight(30, '\0') + "B7", page.Get_ID_String());
             }
-            finally { main.Close(); }
+            finally
+            {
+                main.Close();
+                Environment.SetEnvironmentVariable("TALRAVIO_TAG_IMAGE", null);
+                File.Delete(tag);
+            }
         }
 
-        /// <summary>Runs one of FrmMain's tag-group loaders over the given bytes, as a reader's buffer.</summary>
-        static void Read(FrmMain main, string loader, params object[] pageAndBytes)
+        /// <summary>Puts a 32-byte group at the block, erased after the data, with its checksum in byte 31.</summary>
+        static void Group(byte[] image, int block, params byte[] data)
         {
-            var bytes = (byte[])pageAndBytes.First(o => o is byte[]);
-            Func<byte, byte> readByte = a => bytes[a];
-            var type = typeof(FrmMain).GetNestedType("ReadNfcByteDelegate", System.Reflection.BindingFlags.NonPublic);
-            var args = new object[] { Delegate.CreateDelegate(type, readByte.Target, readByte.Method) }
-                .Concat(pageAndBytes.Where(o => !(o is byte[]))).ToArray();
-            Ui.Call(main, loader, args);
+            byte[] g = Enumerable.Repeat((byte)0xFF, 32).ToArray();
+            data.CopyTo(g, 0);
+            g[31] = new CheckSum.CRC().GetChecksum(g, 0, 31);
+            g.CopyTo(image, block * 4);
         }
     }
 }
