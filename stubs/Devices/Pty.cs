@@ -5,13 +5,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
-using Microsoft.Win32.SafeHandles;
 
 namespace Devices
 {
     static class Pty
     {
-        [DllImport("libc", SetLastError = true)] static extern int posix_openpt(int flags);
         [DllImport("libc", SetLastError = true)] static extern int grantpt(int fd);
         [DllImport("libc", SetLastError = true)] static extern int unlockpt(int fd);
         [DllImport("libc")] static extern IntPtr ptsname(int fd);
@@ -20,14 +18,16 @@ namespace Devices
         /// <summary>Opens a pseudo-terminal in raw mode, links its slave at linkPath and returns the master.</summary>
         public static FileStream Open(string linkPath)
         {
-            int fd = posix_openpt(2 | 0x100); // O_RDWR | O_NOCTTY
-            if (fd < 0 || grantpt(fd) != 0 || unlockpt(fd) != 0)
+            // Opened by Mono itself (it takes no descriptor it did not open); its handle is the descriptor.
+            var master = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            int fd = (int)master.SafeFileHandle.DangerousGetHandle();
+            if (grantpt(fd) != 0 || unlockpt(fd) != 0)
                 throw new IOException("no pseudo-terminal");
             string slave = Marshal.PtrToStringAnsi(ptsname(fd));
             Process.Start(new ProcessStartInfo("stty", $"-F {slave} raw -echo") { UseShellExecute = false }).WaitForExit();
             if (File.Exists(linkPath) || Directory.Exists(linkPath)) File.Delete(linkPath);
             Process.Start(new ProcessStartInfo("ln", $"-sf {slave} {linkPath}") { UseShellExecute = false }).WaitForExit();
-            return new FileStream(new SafeFileHandle((IntPtr)fd, true), FileAccess.ReadWrite, 1);
+            return master;
         }
 
         /// <summary>Ends this process when its parent ends, or when a line "quit" comes on standard input.</summary>
