@@ -18,7 +18,7 @@ namespace Devices
         /// <summary>Opens a pseudo-terminal in raw mode, links its slave at linkPath and returns the master.</summary>
         public static FileStream Open(string linkPath)
         {
-            // Opened by Mono itself (it takes no descriptor it did not open); its handle is the descriptor.
+            // Opened through FileStream: Mono takes no descriptor it did not open itself.
             var master = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             int fd = (int)master.SafeFileHandle.DangerousGetHandle();
             if (grantpt(fd) != 0 || unlockpt(fd) != 0)
