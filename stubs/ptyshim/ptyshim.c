@@ -1,10 +1,10 @@
 /* Stands in for the modem lines of a real serial port: preloaded (LD_PRELOAD) into Mono so that
  * SerialPort can open a pseudo-terminal, where the device stand-ins (Devices.exe gen2/cable) sit.
  * The modem-line ioctls TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC succeed on a pseudo-terminal (with
- * DTR, RTS, CTS, DSR and CD up) and give ENOTTY on anything else; every other ioctl goes to libc. */
+ * DTR, RTS, CTS, DSR and CD up), where the kernel gives ENOTTY; every other call goes to libc as it is
+ * (a real serial port keeps its own modem lines, anything that is no tty still gets ENOTTY). */
 #define _GNU_SOURCE
 #include <dlfcn.h>
-#include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
 #include <sys/stat.h>
@@ -27,13 +27,8 @@ int ioctl(int fd, unsigned long request, ...)
     void *arg = va_arg(ap, void *);
     va_end(ap);
 
-    if (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)
+    if ((request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC) && is_pty(fd))
     {
-        if (!is_pty(fd))
-        {
-            errno = ENOTTY;
-            return -1;
-        }
         if (request == TIOCMGET && arg)
             *(int *)arg = TIOCM_DTR | TIOCM_RTS | TIOCM_CTS | TIOCM_DSR | TIOCM_CD;
         return 0;
