@@ -1,6 +1,6 @@
 // `Devices.exe make-tag <image-file> [options]`: writes a tag image for the NFC reader stand-ins
-// (stubs/Libraries: NFC_FUNC.NFC, FEIG.FEIG_CPR30, and the Gen2 programmer stand-in), which find it
-// through the environment variable TALRAVIO_TAG_IMAGE. The image is 512 raw bytes: 128 blocks of 4
+// (stubs/Libraries: NFC_FUNC.NFC and FEIG.FEIG_CPR30, which find it through the environment variable
+// TALRAVIO_TAG_IMAGE) and for the Gen2 programmer stand-in (given on its command line). The image is 512 raw bytes: 128 blocks of 4
 // bytes, 0xFF where erased. It holds the factory data no write puts there, each 32-byte group with
 // its checksum (CheckSum.CRC) in byte 31:
 //   block 0   model name, ASCII, 0-terminated                       --model  (TV-150W)
