@@ -300,7 +300,9 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         isMultiChn = true;
                     }
-                    UI_change_by_ModuleNome_CBL(str_model, channel, cbl_drv_type);
+                    // A single-channel page saves channel 1, but the CBL screen switch takes
+                    // 0xFF for single channel, as the cable read passes it.
+                    UI_change_by_ModuleNome_CBL(str_model, isMultiChn ? channel : CH_INVALID, cbl_drv_type);
                 }
                 else
                 {

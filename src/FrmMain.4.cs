@@ -652,6 +652,10 @@ namespace WindowsFormsApplication_TalraVio
 									if (nud != null)
 									{
 										string name = ControlinFormTmrDim.Name;
+										// The power-on and midnight panels name their steps
+										// "TmDim_Lev1_Pcnt", "TmDim_Tim1_Mid" and so on; the
+										// suffix is dropped so they match the step names below.
+										if (name.StartsWith("TmDim_")) name = name.Substring(0, 10);
 										// Names are dispatched on length first and only then
 										// matched exactly, so a control whose name length is not
 										// 8, 10, 12, 13 or 14 is skipped without notice. Example:

@@ -426,7 +426,8 @@ namespace WindowsFormsApplication_TalraVio
                 cfgElement.AppendChild(langNode);
                 cfgElement.AppendChild(modeNode);
 
-                langNode.InnerText = "ENG";
+                // Any text but "ENG" starts the next run in Chinese.
+                langNode.InnerText = isChinese ? "CHS" : "ENG";
                 // Mode is stored as "nfc" or "cable". Anything other than that pair is not
                 // written.
                 modeNode.InnerText = nfc_mode_selected ? "nfc" : "cable";
