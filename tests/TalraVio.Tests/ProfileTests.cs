@@ -109,7 +109,7 @@ namespace TalraVio.Tests
                 Read = m =>
                 {
                     var cv = F<FormHomeCV>(m, "frmHomeCV");
-                    return $"{cv.Visible} {cv.GetVoutSet()} {cv.GetFreqSet()} {cv.GetFadeInSet()} {cv.GetFadeOuSet()} {cv.GetMaxLevSet()} {cv.GetMinLevSet()}";
+                    return $"{cv.Visible} {cv.GetVoutSet():0.0} {cv.GetFreqSet()} {cv.GetFadeInSet()} {cv.GetFadeOuSet()} {cv.GetMaxLevSet()} {cv.GetMinLevSet()}";
                 },
             },
             ["multi-channel"] = new Kind
