@@ -966,7 +966,7 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         // 创建圆角矩形路径的辅助方法
-        private GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
+        internal static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
         {
             GraphicsPath path = new GraphicsPath();
 

@@ -177,7 +177,7 @@ namespace WindowsFormsApplication_TalraVio
                 Math.Max(1f, width - 2 * inset - 1),
                 Math.Max(1f, height - 2 * inset - 1));
 
-            using (GraphicsPath path = CreateRoundedRectanglePath(track, _cornerRadius))
+            using (GraphicsPath path = MakeNumericUpDown.CreateRoundedRectanglePath(Rectangle.Round(track), _cornerRadius))
             {
                 using (Brush brush = new SolidBrush(_value ? _trueBackgroundColor : _falseBackgroundColor))
                 {
@@ -201,24 +201,6 @@ namespace WindowsFormsApplication_TalraVio
             {
                 g.FillEllipse(brush, thumbX, thumbY, _thumbSize, _thumbSize);
             }
-        }
-
-        // 创建圆角矩形路径
-        private static GraphicsPath CreateRoundedRectanglePath(RectangleF rect, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            if (radius <= 0)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            float diameter = Math.Min(radius * 2f, Math.Min(rect.Width, rect.Height));
-            path.AddArc(rect.X, rect.Y, diameter, diameter, 180, 90);
-            path.AddArc(rect.Right - diameter, rect.Y, diameter, diameter, 270, 90);
-            path.AddArc(rect.Right - diameter, rect.Bottom - diameter, diameter, diameter, 0, 90);
-            path.AddArc(rect.X, rect.Bottom - diameter, diameter, diameter, 90, 90);
-            path.CloseFigure();
-            return path;
         }
     }
 }

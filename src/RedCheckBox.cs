@@ -138,7 +138,7 @@ namespace WindowsFormsApplication_TalraVio
             Color borderColor = Enabled ? _borderColor : SystemColors.GrayText;
             Color fillColor = Enabled ? _fillColor : SystemColors.GrayText;
 
-            using (GraphicsPath path = CreateRoundedRectanglePath(box, _cornerRadius))
+            using (GraphicsPath path = MakeNumericUpDown.CreateRoundedRectanglePath(box, _cornerRadius))
             {
                 if (Checked)
                 {
@@ -224,24 +224,6 @@ namespace WindowsFormsApplication_TalraVio
                     break;
             }
             return flags;
-        }
-
-        // 创建圆角矩形路径
-        private static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            if (radius <= 0)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            int diameter = Math.Min(radius * 2, Math.Min(rect.Width, rect.Height));
-            path.AddArc(rect.X, rect.Y, diameter, diameter, 180, 90);
-            path.AddArc(rect.Right - diameter, rect.Y, diameter, diameter, 270, 90);
-            path.AddArc(rect.Right - diameter, rect.Bottom - diameter, diameter, diameter, 0, 90);
-            path.AddArc(rect.X, rect.Bottom - diameter, diameter, diameter, 90, 90);
-            path.CloseFigure();
-            return path;
         }
     }
 }
