@@ -33,7 +33,7 @@ namespace TalraVio.Tests
             public void Dispose()
             {
                 process.StandardInput.WriteLine("quit");
-                process.WaitForExit(5000);
+                if (!process.WaitForExit(5000)) process.Kill();
             }
         }
 
@@ -42,7 +42,11 @@ namespace TalraVio.Tests
         static FrmMain Connect()
         {
             var main = Ui.Start(DialogResult.No);
-            Assert.True(Ui.Pump(5000, () => Status(main) == Version), Status(main));
+            if (!Ui.Pump(5000, () => Status(main) == Version))
+            {
+                main.Close();
+                Assert.Fail(Status(main));
+            }
             return main;
         }
 
@@ -56,15 +60,13 @@ namespace TalraVio.Tests
         public void ChoosingCableShowsTheProgrammersVersion()
         {
             using (new CableProgrammer("--model LED-DRIVER"))
-            {
-                var main = Connect();
-                main.Close();
-            }
+                Connect().Close();
         }
 
         [Fact]
         public void WithoutTheProgrammerTheStatusShowsTheError()
         {
+            File.Delete(ConfigurationManager.AppSettings["CBL_Port"]);
             var main = Ui.Start(DialogResult.No);
             try
             {
