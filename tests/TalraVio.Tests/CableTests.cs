@@ -44,8 +44,9 @@ namespace TalraVio.Tests
             var main = Ui.Start(DialogResult.No);
             if (!Ui.Pump(5000, () => Status(main) == Version))
             {
+                string status = Status(main);
                 main.Close();
-                Assert.Fail(Status(main));
+                Assert.Fail(status);
             }
             return main;
         }
