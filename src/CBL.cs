@@ -16,7 +16,7 @@ namespace WindowsFormsApplication_TalraVio
         private byte[] rxBuf = new byte[256];
         private int rxLen = 0;
 
-        public bool IsOpen()
+        private bool IsOpen()
         {
             if (serialPort1 != null && serialPort1.IsOpen) return true;
             else return false;
