@@ -23,6 +23,8 @@ namespace TalraVio.Tests
         /// <summary>Answers the next file dialog as a user does: types the path, presses Save/Open.</summary>
         static void AnswerFileDialog(string path)
         {
+            // Mono's file dialog opens in ~/Desktop and first stops on a notice where that is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Ui.Answers["DialogForm"] = f =>
             {
                 Ui.Answers.Remove("DialogForm");
