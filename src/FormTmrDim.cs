@@ -155,8 +155,8 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         /// <summary>
-        /// Reads the on-time from whichever of the midnight or percent panels is visible; each
-        /// panel keeps its own control.
+        /// Reads the on-time from the midnight or percent control, as the checked mode radio picks;
+        /// each panel keeps its own control.
         /// </summary>
         public byte GetPwrOnTime()
         {
@@ -164,9 +164,9 @@ namespace WindowsFormsApplication_TalraVio
             double hour = 0;
             try
             {
-                if (pl_Tmr_M.Visible)
+                if (rBt_M_M.Checked)
                     hour = Convert.ToDouble(PwrOnTime_Mid.Value);
-                else if (pl_Tmr_P.Visible)
+                else if (rBt_M_P.Checked)
                     hour = Convert.ToDouble(PwrOnTime_Pcnt.Value);
             }
             catch
@@ -175,9 +175,8 @@ namespace WindowsFormsApplication_TalraVio
                 hour = 10; // 保底值（10H）
             }
             // Returned in half-hour units. The on-time controls step by 0.5 H, so the product is
-            // whole: 10.5 H gives 21. With neither panel visible, as in fixed mode, hour stays 0
-            // and 0 is returned. Visible also reads false while the form itself is not shown,
-            // which likewise gives 0.
+            // whole: 10.5 H gives 21. In fixed mode, with neither adaptive radio checked, hour
+            // stays 0 and 0 is returned.
             return (byte)(hour * 2); // 转换为半小时单位
         }
 

@@ -66,6 +66,20 @@ namespace TalraVio.Tests
             Assert.Equal(40 * 1024 / 100, Word(32 * 4 + 4));
         }
 
+        [Fact]
+        public void Gen1WriteFromAnotherPageKeepsTheAdaptiveOperationTime()
+        {
+            main = Ui.Start(DialogResult.OK);
+            var tmr = Ui.Field<FormTmrDim>(main, "frmTmr");
+            Ui.Field<ToolStripButton>(main, "tBtn_TMR").PerformClick();
+            Ui.Field<RadioButton>(tmr, "rBt_M_M").Checked = true;
+            Ui.Field<MakeNumericUpDown>(tmr, "PwrOnTime_Mid").Value = 8;
+            Ui.Field<ToolStripButton>(main, "tBtn_Home").PerformClick();
+            Press("tBtn_Write", "str_Write_End_OK");
+            Assert.Equal(0x1010, Word(0x62 * 4 + 2));       // 8 H in half hours, twice
+            Assert.Equal(0x100E, Word(0x63 * 4 + 2));       // 8 H, then FF + FF + 10 cut to a byte
+        }
+
         [Fact] public void Gen1ReadShowsTheTag() => ReadShowsTheTag(DialogResult.OK);
         [Fact] public void Gen1WriteStoresTheSettings() => WriteStoresTheSettings(DialogResult.OK);
         [Fact] public void Cpr30ReadShowsTheTag() => ReadShowsTheTag(DialogResult.Abort);
