@@ -271,7 +271,8 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
                 case Keys.PageUp:
                     // From no selection (-1) PageUp lands on 0 and PageDown on item 4 or the last
                     // item.
-                    _listBox.SelectedIndex = Math.Max(0, _listBox.SelectedIndex - 5);
+                    if (_listBox.Items.Count > 0)
+                        _listBox.SelectedIndex = Math.Max(0, _listBox.SelectedIndex - 5);
                     e.Handled = true;
                     break;
 
@@ -283,7 +284,8 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
                     break;
 
                 case Keys.Home:
-                    _listBox.SelectedIndex = 0;
+                    if (_listBox.Items.Count > 0)
+                        _listBox.SelectedIndex = 0;
                     e.Handled = true;
                     break;
 
@@ -295,9 +297,16 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
         }
 
         /// <summary>
-        /// Showing the list does not take activation from the owner's form.
+        /// The window is shown without activation and activates itself once visible.
         /// </summary>
         protected override bool ShowWithoutActivation => true;
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Activate();
+            _listBox.Focus();
+        }
 
         protected override CreateParams CreateParams
         {
