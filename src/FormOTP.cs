@@ -434,11 +434,12 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         /// <summary>
-        /// Each call adds another chart title; existing titles stay.
+        /// Each call replaces the chart title with the given status.
         /// </summary>
         public void ShowStatus(string str)
         {
             lab_NTC_STATUS.Text = str;
+            chart_OTP.Titles.Clear();
             chart_OTP.Titles.Add(str);
         }
 
