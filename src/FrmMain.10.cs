@@ -729,11 +729,9 @@ namespace WindowsFormsApplication_TalraVio
                         if(frmHome.Visible)
                             {
                             frmHome.Set_Ioutlab(iout_val);
-                            bStatus_NFC_Write_In_Process++;
                             }
                         else if (frmMultRoad.Visible)
                             {
-                            bStatus_NFC_Write_In_Process++;
                             }
                         else
                             {
@@ -741,7 +739,7 @@ namespace WindowsFormsApplication_TalraVio
                             frmHomeCV.SetFreqRead(decFreqVal);
                             frmHomeCV.SetFadeInRead(decFadeInVal);
                             frmHomeCV.SetFadeOuRead(decFadeOutVal);
-                            bStatus_NFC_Write_In_Process=17;
+                            bStatus_NFC_Write_In_Process=16;
                             }
                         }
                     read_fail_cnt = 0;
