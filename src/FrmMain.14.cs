@@ -75,6 +75,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Cleared first so a failed read or a bad block never leaves the previous NTC
                 // setting in place.
                 b_ntc_cfg = 0;
+                nfc_v2_read_fail = false;
                 if (NFC_V2.Read())
                 {
                     const uint crcStartAddr = 0;
