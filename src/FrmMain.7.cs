@@ -128,7 +128,7 @@ namespace WindowsFormsApplication_TalraVio
                                     }
                                 }
                             }
-                            UI_change_by_ModuleNome_NFC("abcde", Get_Hw_Cfg_Str(b_hw_cfg));
+                            UI_change_by_ModuleNome_NFC(sRead ?? string.Empty, Get_Hw_Cfg_Str(b_hw_cfg));
                         }
                         else
                         {
@@ -406,10 +406,8 @@ namespace WindowsFormsApplication_TalraVio
                                 else
                                 {
                                     // Exact double comparison. A form value above the cap, or one
-                                    // that lost a unit when truncated on write, reads back
-                                    // different and fails verification; 0.29 × 100 gives
-                                    // 28.999999999999996, which is sent as 28 and reads back as
-                                    // 0.28.
+                                    // with more than two decimals, reads back different and fails
+                                    // verification.
                                     if (frmHome.GetDimOff_L() != temp)
                                     {
                                         verify_fail = true;                                        
@@ -774,9 +772,9 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 double temp = frmHome.GetDimOff_L();
 
-                // Thresholds go on the wire as form value × 100, truncated to an integer, low byte
+                // Thresholds go on the wire as form value × 100, rounded to an integer, low byte
                 // first: 1.5 becomes 150, sent as 0x96, 0x00.
-                temp *= DIM_DIV_BASE;
+                temp = Math.Round(temp * DIM_DIV_BASE);
                 byte[] sWrite = new byte[]
                 {
                     0x55,9,VOLT_DIFF_GAP,
@@ -830,8 +828,8 @@ namespace WindowsFormsApplication_TalraVio
             {
                 double temp = frmHome.GetDimOff_L();
                 double temp1 = frmHome.GetDimOff_H();
-                temp *= DIM_DIV_BASE;
-                temp1 *= DIM_DIV_BASE;
+                temp = Math.Round(temp * DIM_DIV_BASE);
+                temp1 = Math.Round(temp1 * DIM_DIV_BASE);
                 // Keep the high threshold at least 20 wire units (0.20 in form units) above the
                 // low one. With L = 1.00 and H = 1.10, H becomes 1.20 and is written back to the
                 // form, so the later read-back compares against the value actually sent.
