@@ -73,11 +73,11 @@ namespace WindowsFormsApplication_TalraVio
         public Color UnitColor { get; set; } = Color.Black;
 
         // 边框颜色
-        [Category("外观"), Description("边框颜色"), DefaultValue(typeof(Color), "Black")]
+        [Category("外观"), Description("边框颜色"), DefaultValue(typeof(Color), "DarkGray")]
         public Color BorderColor { get; set; } = Color.DarkGray;
 
         // 按钮背景色
-        [Category("外观"), Description("按钮背景色"), DefaultValue(typeof(Color), "LightGray")]
+        [Category("外观"), Description("按钮背景色"), DefaultValue(typeof(Color), "WhiteSmoke")]
         public Color ButtonBackColor { get; set; } = Color.WhiteSmoke;
 
         // 按钮箭头色
@@ -271,7 +271,7 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         [Category("数据"), Description("小数位数")]
-        [DefaultValue(0)]
+        [DefaultValue(2)]
         public int DecimalPlaces
         {
             get { return _decimalPlaces; }
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         [Category("外观"), Description("边框圆角半径，0为直角，值越大越圆")]
-        [DefaultValue(0)]
+        [DefaultValue(5)]
         public int CornerRadius
         {
             get
@@ -483,13 +483,13 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Round to scale 0 because decimal keeps trailing zeros. 5.00m prints "5.00" but
                 // Math.Round(5.00m, 0) prints "5".
-                return Math.Round(_value, 0).ToString();
+                return Math.Round(_value, 0).ToString(CultureInfo.InvariantCulture);
             }
             else
             {
                 // 小数使用当前设置的DecimalPlaces进行编辑
                 int effectivePlaces = Math.Max(1, _decimalPlaces);
-                return _value.ToString($"F{effectivePlaces}");
+                return _value.ToString($"F{effectivePlaces}", CultureInfo.InvariantCulture);
             }
         }
 
@@ -503,7 +503,7 @@ namespace WindowsFormsApplication_TalraVio
                 _caretTimer.Stop();  // 停止光标闪烁
                 // Return and Escape both arrive here, so both commit the typed text. The Value
                 // setter clamps it into range.
-                if (decimal.TryParse(_editText, out decimal result))
+                if (decimal.TryParse(_editText, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result))
                 {
                     Value = result;
                 }
@@ -521,7 +521,7 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         text = "0";
                     }
-                    if (decimal.TryParse(text, out result))
+                    if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out result))
                     {
                         Value = result;
                     }

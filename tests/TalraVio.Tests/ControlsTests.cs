@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using WindowsFormsApplication_TalraVio;
@@ -82,6 +84,23 @@ namespace TalraVio.Tests
                 Assert.Equal(100, Ui.Field<MakeNumericUpDown>(dmx, "VALSANEX_dmx_addr4").Value);
             }
             finally { main.Close(); }
+        }
+
+        [Fact]
+        public void VoltageTypedWithItsPointKeepsItsValueUnderACommaLocale()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            var main = Ui.Start(DialogResult.OK);
+            try
+            {
+                var hi = Ui.Field<MakeNumericUpDown>(Ui.Field<FormHome>(main, "frmHome"), "dim_volt_Hi");
+                hi.Value = 1;
+                foreach (char c in ".5") Ui.Call(hi, "OnKeyPress", new KeyPressEventArgs(c));
+                Ui.Call(hi, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal(1.5m, hi.Value);
+            }
+            finally { main.Close(); Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
