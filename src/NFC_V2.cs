@@ -29,7 +29,9 @@ namespace WindowsFormsApplication_TalraVio
             }
             // Sums bytes 1 through Len+3, matching how every send method here builds its checksum.
             byte CS = 0;
-            for (byte i = 1; i < Len + 4; i++)
+            if (Len + 4 >= buf.Length)
+                return false;
+            for (int i = 1; i < Len + 4; i++)
             {
                 CS += buf[i];
             }
