@@ -45,12 +45,28 @@ namespace WindowsFormsApplication_TalraVio
         {
             // The unit is stripped before parsing. The empty check matters because string.Replace
             // throws on an empty search string.
-            if (this.ContainsFocus && Unit != "" && decimal.TryParse(Text.Replace(Unit, "").Trim(), out decimal newValue))
+            if (!this.ContainsFocus && Unit != "" && decimal.TryParse(Text.Replace(Unit, "").Trim(), out decimal newValue))
             {
                 // Clamping keeps the Value setter from throwing when the typed number is out of
                 // range.
                 Value = Math.Max(Minimum, Math.Min(Maximum, newValue));
             }
+        }
+
+        // Apply the typed number once the edit is committed, ignoring the unit
+        protected override void ValidateEditText()
+        {
+            if (Unit == "")
+            {
+                base.ValidateEditText();
+                return;
+            }
+            if (decimal.TryParse(Text.Replace(Unit, "").Trim(), out decimal newValue))
+            {
+                Value = Math.Max(Minimum, Math.Min(Maximum, newValue));
+            }
+            UserEdit = false;
+            UpdateEditText();
         }
     }
 }
