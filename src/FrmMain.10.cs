@@ -330,8 +330,8 @@ namespace WindowsFormsApplication_TalraVio
                     AdjustDimOffBoundary(frmHome, ref DimOff_L, ref DimOff_H);
                     frmHome.SetDimOff_L((double)DimOff_L);
                     frmHome.SetDimOff_H((double)DimOff_H);
-                    DimOff_L *= DIM_DIV_BASE;
-                    DimOff_H *= DIM_DIV_BASE;
+                    DimOff_L = Math.Round(DimOff_L * DIM_DIV_BASE);
+                    DimOff_H = Math.Round(DimOff_H * DIM_DIV_BASE);
                     
                     bool write_sta = false;
                     if (NFC_V2.Read())
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication_TalraVio
 
                                 add_cnt = 8;
                                 // Dim-off high then low, each a big-endian word after scaling by
-                                // DIM_DIV_BASE; the UInt16 cast drops any fraction.
+                                // DIM_DIV_BASE and rounding.
                                 tbuf[add_cnt++] = (byte)((UInt16)DimOff_H >> (8 * 1));
                                 tbuf[add_cnt++] = (byte)(UInt16)DimOff_H;
                                 tbuf[add_cnt++] = (byte)((UInt16)DimOff_L >> (8 * 1));
@@ -572,8 +572,8 @@ namespace WindowsFormsApplication_TalraVio
                             AdjustDimOffBoundary(frmHome, ref DimOff_L, ref DimOff_H);
                             frmHome.SetDimOff_L((double)DimOff_L);
                             frmHome.SetDimOff_H((double)DimOff_H);
-                            DimOff_L *= DIM_DIV_BASE;
-                            DimOff_H *= DIM_DIV_BASE;
+                            DimOff_L = Math.Round(DimOff_L * DIM_DIV_BASE);
+                            DimOff_H = Math.Round(DimOff_H * DIM_DIV_BASE);
                             // Each dim-off value is limited to 4095 so it fits in 12 bits below
                             // the 0xA000 tag in the top nibble. A scaled 800 (0x320) is stored as
                             // 0xA320; a scaled 5000 is cut to 4095 and stored as 0xAFFF.

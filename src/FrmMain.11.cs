@@ -76,8 +76,8 @@ namespace WindowsFormsApplication_TalraVio
                     }
                     double d_DimOff_L = frmHome.GetDimOff_L();
                     double d_DimOff_H = frmHome.GetDimOff_H();
-                    d_DimOff_L *= DIM_DIV_BASE;
-                    d_DimOff_H *= DIM_DIV_BASE;
+                    d_DimOff_L = Math.Round(d_DimOff_L * DIM_DIV_BASE);
+                    d_DimOff_H = Math.Round(d_DimOff_H * DIM_DIV_BASE);
                     // After scaling by DIM_DIV_BASE, the high threshold must be at least 20 counts
                     // above the low one. For example, scaled low 100 and high 110 become high 120.
                     // The corrected value goes back to the form so the screen matches the tag.

@@ -245,8 +245,8 @@ namespace WindowsFormsApplication_TalraVio
                     frmHome.SetDimOff_L(d_dimoff_L);
                     frmHome.SetDimOff_H(d_dimoff_H);
 
-                    d_dimoff_L *= DIM_DIV_BASE;
-                    d_dimoff_H *= DIM_DIV_BASE;
+                    d_dimoff_L = Math.Round(d_dimoff_L * DIM_DIV_BASE);
+                    d_dimoff_H = Math.Round(d_dimoff_H * DIM_DIV_BASE);
 
                     if (NFC_V1.ReadBlock(0x10))
                     {
@@ -257,8 +257,7 @@ namespace WindowsFormsApplication_TalraVio
                             for (byte i = 0; i < tbuf.Length; i++) tbuf[i] = NFC_V1.g_aryAnswer[i];
 
                             // Bytes 8..11 take the high dim-off value, then the low one, each
-                            // big-endian. The cast drops the fraction, so 1234.7 is written as
-                            // 0x04 0xD2.
+                            // big-endian: 1234 is written as 0x04 0xD2.
                             byte index = 8;
                             tbuf[index++] = (byte)((ushort)d_dimoff_H >> 8);//...write HALF...
                             tbuf[index++] = (byte)((ushort)d_dimoff_H & 0x00FF);
@@ -464,8 +463,8 @@ namespace WindowsFormsApplication_TalraVio
                             frmHome.SetDimOff_L(d_dimoff_L);
                             frmHome.SetDimOff_H(d_dimoff_H);
 
-                            d_dimoff_L *= DIM_DIV_BASE;
-                            d_dimoff_H *= DIM_DIV_BASE;
+                            d_dimoff_L = Math.Round(d_dimoff_L * DIM_DIV_BASE);
+                            d_dimoff_H = Math.Round(d_dimoff_H * DIM_DIV_BASE);
 
                             // After scaling, the values are capped at 4095 (12 bits) so that they
                             // stay clear of the 0xA000 bits added below.
@@ -479,8 +478,7 @@ namespace WindowsFormsApplication_TalraVio
                             }
 
                             // Both words carry 0xA000 in the top bits. A scaled value of 2048
-                            // becomes 0xA800, and a value capped at 4095 becomes 0xAFFF. The
-                            // double-to-ushort cast drops any fraction.
+                            // becomes 0xA800, and a value capped at 4095 becomes 0xAFFF.
                             ushort wdata_H = (ushort)((ushort)d_dimoff_H | 0xA000);
                             ushort wdata_L = (ushort)((ushort)d_dimoff_L | 0xA000);
 

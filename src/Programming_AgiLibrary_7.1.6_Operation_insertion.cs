@@ -301,7 +301,7 @@ namespace WindowsFormsApplication_TalraVio
                     frmHome.SetDimOff_H(0.2);
                 }
 
-                double dim_lev_l = frmHome.GetDimOff_L() * DIM_DIV_BASE;
+                double dim_lev_l = Math.Round(frmHome.GetDimOff_L() * DIM_DIV_BASE);
 
                 byte[] send_data = new byte[11];
                 send_data[0] = 0x55; //Head
@@ -314,8 +314,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Sub-code 0x01 selects the lower limit; step 13 sends the upper limit with 0x02
                 // under the same 0xe5 command.
                 send_data[7] = 0x01;
-                // The cast to uint drops the fractional part of the scaled value before it is
-                // split into two bytes. A scaled value above 65535 loses its upper bits.
+                // Split into two bytes, a scaled value above 65535 loses its upper bits.
                 send_data[8] = (byte)(uint)dim_lev_l;
                 send_data[9] = (byte)((uint)dim_lev_l >> 8);
                 send_data[10] = 0xff; //Checksum
@@ -347,8 +346,8 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (13 == bStatus_USB_Write_In_Process)    //Set the upper limit of the dimming range, linear
             {
-                double dim_lev_l = frmHome.GetDimOff_L() * DIM_DIV_BASE;
-                double dim_lev_h = frmHome.GetDimOff_H() * DIM_DIV_BASE;
+                double dim_lev_l = Math.Round(frmHome.GetDimOff_L() * DIM_DIV_BASE);
+                double dim_lev_h = Math.Round(frmHome.GetDimOff_H() * DIM_DIV_BASE);
 
                 // The upper limit is kept at least 20 scaled units above the lower one. The
                 // corrected value is written back to the form, so the screen shows what was sent.
@@ -1729,7 +1728,7 @@ namespace WindowsFormsApplication_TalraVio
                 // the run goes straight to saving after 5 ms, since nothing was sent.
                 if (frmAgi.Visible)
                 {
-                    double dim_lev_l = frmAgi.GetDimOff_L() * DIM_DIV_BASE;
+                    double dim_lev_l = Math.Round(frmAgi.GetDimOff_L() * DIM_DIV_BASE);
 
                     byte[] send_data = new byte[11];
                     send_data[0] = 0x55; //Head
@@ -1780,8 +1779,8 @@ namespace WindowsFormsApplication_TalraVio
             {
                 if (frmAgi.Visible)
                 {
-                    double dim_lev_l = frmAgi.GetDimOff_L() * DIM_DIV_BASE;
-                    double dim_lev_h = frmAgi.GetDimOff_H() * DIM_DIV_BASE;
+                    double dim_lev_l = Math.Round(frmAgi.GetDimOff_L() * DIM_DIV_BASE);
+                    double dim_lev_h = Math.Round(frmAgi.GetDimOff_H() * DIM_DIV_BASE);
 
                     // This applies the same 20-unit minimum gap as step 13 to frmAgi's range and
                     // writes the corrected value back to it.

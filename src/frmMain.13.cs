@@ -239,8 +239,8 @@ namespace WindowsFormsApplication_TalraVio
                     AdjustDimOffBoundary(frmHome, ref div_l, ref div_h);
                     frmHome.SetDimOff_L(div_l);
                     frmHome.SetDimOff_H(div_h);
-                    div_l *= DIM_DIV_BASE;
-                    div_h *= DIM_DIV_BASE;
+                    div_l = Math.Round(div_l * DIM_DIV_BASE);
+                    div_h = Math.Round(div_h * DIM_DIV_BASE);
                     if (NFC_CPR30.ReadBlock(16))
                     {
                         if (CrcCheck.GetChecksum(NFC_CPR30.rspDataRDMBLOCK, 0, 32) == 0)
@@ -446,8 +446,8 @@ namespace WindowsFormsApplication_TalraVio
                             AdjustDimOffBoundary(frmHome, ref div_l, ref div_h);
                             frmHome.SetDimOff_L(div_l);
                             frmHome.SetDimOff_H(div_h);
-                            div_l *= DIM_DIV_BASE;
-                            div_h *= DIM_DIV_BASE;
+                            div_l = Math.Round(div_l * DIM_DIV_BASE);
+                            div_h = Math.Round(div_h * DIM_DIV_BASE);
                             // Clamped to 12 bits because the OR with 0xA000 sets the top four bits
                             // of each word to 1010, and a larger value would overwrite them.
                             // Example: 0x0320 becomes 0xA320, stored as A3 20; 5000 clamps to

@@ -80,6 +80,18 @@ namespace TalraVio.Tests
             Assert.Equal(0x100E, Word(0x63 * 4 + 2));       // 8 H, then FF + FF + 10 cut to a byte
         }
 
+        [Fact]
+        public void Gen1WriteStoresTheDimOffThresholdsAsSet()
+        {
+            main = Ui.Start(DialogResult.OK);
+            Ui.Field<RadioButton>(Home, "rBt_Dim_1V10").Checked = true;
+            Ui.Field<MakeNumericUpDown>(Home, "dim_volt_Lo").Value = 2.3m;     // 2.3 × 100 is 229.99999999999997 as a double
+            Ui.Field<MakeNumericUpDown>(Home, "dim_volt_Hi").Value = 4.1m;
+            Press("tBtn_Write", "str_Write_End_OK");
+            Assert.Equal(410, Word(0x10 * 4 + 8));
+            Assert.Equal(230, Word(0x10 * 4 + 10));
+        }
+
         [Fact] public void Gen1ReadShowsTheTag() => ReadShowsTheTag(DialogResult.OK);
         [Fact] public void Gen1WriteStoresTheSettings() => WriteStoresTheSettings(DialogResult.OK);
         [Fact] public void Cpr30ReadShowsTheTag() => ReadShowsTheTag(DialogResult.Abort);
