@@ -44,8 +44,8 @@ namespace WindowsFormsApplication_TalraVio
       this.tBtn_Stop = new MakeToolStripButton();
       this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
       this.tBn_Language = new MakeToolStripButton();
-      this.makeToolStripButton4 = new MakeToolStripButton();
-      this.makeToolStripButton3 = new MakeToolStripButton();
+      this.tBtn_UserGuide = new MakeToolStripButton();
+      this.tBtn_Update = new MakeToolStripButton();
       this.panel_home = new System.Windows.Forms.Panel();
       this.lab_status = new System.Windows.Forms.Label();
       this.label_STATUS = new System.Windows.Forms.Label();
@@ -154,8 +154,8 @@ namespace WindowsFormsApplication_TalraVio
             this.tBtn_Stop,
             this.toolStripSeparator3,
             this.tBn_Language,
-            this.makeToolStripButton4,
-            this.makeToolStripButton3});
+            this.tBtn_UserGuide,
+            this.tBtn_Update});
       this.toolStrip1.Location = new System.Drawing.Point(117, 7);
       this.toolStrip1.Name = "toolStrip1";
       this.toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
@@ -300,35 +300,35 @@ namespace WindowsFormsApplication_TalraVio
       this.tBn_Language.UseAntiAlias = true;
       this.tBn_Language.Click += new System.EventHandler(this.language_switch);
       // 
-      // makeToolStripButton4
+      // tBtn_UserGuide
       // 
-      this.makeToolStripButton4.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-      this.makeToolStripButton4.AutoSize = false;
-      this.makeToolStripButton4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-      this.makeToolStripButton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
-      this.makeToolStripButton4.Image = ((System.Drawing.Image)(resources.GetObject("makeToolStripButton4.Image")));
-      this.makeToolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-      this.makeToolStripButton4.Name = "makeToolStripButton4";
-      this.makeToolStripButton4.Size = new System.Drawing.Size(70, 90);
-      this.makeToolStripButton4.Text = "Help";
-      this.makeToolStripButton4.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-      this.makeToolStripButton4.UseAntiAlias = true;
-      this.makeToolStripButton4.Click += new System.EventHandler(this.makeToolStripButton4_Click);
+      this.tBtn_UserGuide.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+      this.tBtn_UserGuide.AutoSize = false;
+      this.tBtn_UserGuide.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+      this.tBtn_UserGuide.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+      this.tBtn_UserGuide.Image = ((System.Drawing.Image)(resources.GetObject("tBtn_UserGuide.Image")));
+      this.tBtn_UserGuide.ImageTransparentColor = System.Drawing.Color.Magenta;
+      this.tBtn_UserGuide.Name = "tBtn_UserGuide";
+      this.tBtn_UserGuide.Size = new System.Drawing.Size(70, 90);
+      this.tBtn_UserGuide.Text = "Help";
+      this.tBtn_UserGuide.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+      this.tBtn_UserGuide.UseAntiAlias = true;
+      this.tBtn_UserGuide.Click += new System.EventHandler(this.tBtn_UserGuide_Click);
       // 
-      // makeToolStripButton3
+      // tBtn_Update
       // 
-      this.makeToolStripButton3.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-      this.makeToolStripButton3.AutoSize = false;
-      this.makeToolStripButton3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-      this.makeToolStripButton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
-      this.makeToolStripButton3.Image = ((System.Drawing.Image)(resources.GetObject("makeToolStripButton3.Image")));
-      this.makeToolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-      this.makeToolStripButton3.Name = "makeToolStripButton3";
-      this.makeToolStripButton3.Size = new System.Drawing.Size(70, 90);
-      this.makeToolStripButton3.Text = "Update";
-      this.makeToolStripButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-      this.makeToolStripButton3.UseAntiAlias = true;
-      this.makeToolStripButton3.Visible = false;
+      this.tBtn_Update.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+      this.tBtn_Update.AutoSize = false;
+      this.tBtn_Update.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+      this.tBtn_Update.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+      this.tBtn_Update.Image = ((System.Drawing.Image)(resources.GetObject("tBtn_Update.Image")));
+      this.tBtn_Update.ImageTransparentColor = System.Drawing.Color.Magenta;
+      this.tBtn_Update.Name = "tBtn_Update";
+      this.tBtn_Update.Size = new System.Drawing.Size(70, 90);
+      this.tBtn_Update.Text = "Update";
+      this.tBtn_Update.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+      this.tBtn_Update.UseAntiAlias = true;
+      this.tBtn_Update.Visible = false;
       // 
       // panel_home
       // 

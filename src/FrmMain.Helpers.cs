@@ -644,7 +644,7 @@ namespace WindowsFormsApplication_TalraVio
         /// <summary>
         /// Event Handler: Opens the help document whose file name contains the guide keyword.
         /// </summary>
-        private void makeToolStripButton4_Click(object sender, EventArgs e)
+        private void tBtn_UserGuide_Click(object sender, EventArgs e)
         {
             try
             {

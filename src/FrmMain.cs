@@ -145,8 +145,8 @@ namespace WindowsFormsApplication_TalraVio
         private MakeToolStripButton tBtn_Stop;
         private ToolStripSeparator toolStripSeparator3;
         private MakeToolStripButton tBn_Language;
-        private MakeToolStripButton makeToolStripButton4;
-        private MakeToolStripButton makeToolStripButton3;
+        private MakeToolStripButton tBtn_UserGuide;
+        private MakeToolStripButton tBtn_Update;
 
         private CheckSum.CRC CrcCheck = new CheckSum.CRC();
         private NFC_FUNC.NFC NFC_V1 = new NFC_FUNC.NFC();
