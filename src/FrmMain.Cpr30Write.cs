@@ -456,11 +456,10 @@ namespace WindowsFormsApplication_TalraVio
                                 div_l = 0xfff;
                             if (div_h > 0xfff)
                                 div_h = 0xfff;
-                            // The names are crossed: div_l_tmp carries div_h and goes to bytes
-                            // 8-9, and div_h_tmp carries div_l and goes to bytes 10-11. This gives
-                            // high-then-low, the same order state 5 writes into block 16.
-                            ushort div_l_tmp = (ushort)((ushort)div_h | 0xA000);
-                            ushort div_h_tmp = (ushort)((ushort)div_l | 0xA000);
+                            // High goes to bytes 8-9 and low to bytes 10-11, the same order state
+                            // 5 writes into block 16.
+                            ushort div_h_tmp = (ushort)((ushort)div_h | 0xA000);
+                            ushort div_l_tmp = (ushort)((ushort)div_l | 0xA000);
 
                             tbuf[i++] = (byte)(iout_set >> 8);
                             tbuf[i++] = (byte)(iout_set >> 0);
@@ -471,10 +470,10 @@ namespace WindowsFormsApplication_TalraVio
                             i++;
                             i++;
                             i++;
-                            tbuf[i++] = (byte)(div_l_tmp >> 8);
-                            tbuf[i++] = (byte)(div_l_tmp >> 0);
                             tbuf[i++] = (byte)(div_h_tmp >> 8);
                             tbuf[i++] = (byte)(div_h_tmp >> 0);
+                            tbuf[i++] = (byte)(div_l_tmp >> 8);
+                            tbuf[i++] = (byte)(div_l_tmp >> 0);
                         }
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     }
