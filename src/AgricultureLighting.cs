@@ -278,7 +278,7 @@ namespace WindowsFormsApplication_TalraVio
         public byte GetChn_Qua( )
         {
             // Reads the count back from the label text written by SetSubEnaSta.
-            return (byte)Convert.ToByte(ch_qua.Text);
+            return Convert.ToByte(ch_qua.Text);
         }
 
         public void SetFwRevision(string fw_ver) 

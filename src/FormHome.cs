@@ -242,7 +242,7 @@ namespace WindowsFormsApplication_TalraVio
                     Driver_Info_update(uiSetIout);
                 }
 
-                return (ushort)(uiSetIout);
+                return uiSetIout;
             }
             catch
             {

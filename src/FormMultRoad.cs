@@ -335,7 +335,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     // Watts times 1000 over milliamps gives volts. Example: 300 W at 1050 mA is
                     // 300000 / 1050 = 285.71.
-                    double s_uiVo_min = (double)(PwrRatingTemp * 1000) / (double)uiIout;
+                    double s_uiVo_min = PwrRatingTemp * 1000 / (double)uiIout;
                     uiVo_max = (uint)s_uiVo_min;
                     // Rounds up only when the fraction is above 0.4, so 285.71 becomes 286 while
                     // 285.40 stays 285.
@@ -344,7 +344,7 @@ namespace WindowsFormsApplication_TalraVio
                     // Example: 300 W with a 1050 mA ceiling gives 300 * 600 / 1050 = 171.43, which
                     // rounds up to 172. Together with 286 above, that gives the designer's default
                     // text "172 - 286 Vdc".
-                    double s2_uiVo_min = (double)(PwrRatingTemp * 100 * 6) / (double)IoCCmax;
+                    double s2_uiVo_min = PwrRatingTemp * 100 * 6 / (double)IoCCmax;
                     uiVo_min = (uint)s2_uiVo_min;
                     if (s2_uiVo_min - uiVo_min > 0.4)
                         uiVo_min++;
@@ -354,22 +354,22 @@ namespace WindowsFormsApplication_TalraVio
                     // Below the floor, the floor current stands in for the set current, so Vomax
                     // stops rising as the current drops further. Example: a 600 floor at 300 W
                     // gives 300000 / 600 = 500.
-                    double s_uiVo_min = (double)(PwrRatingTemp * 1000) / (double)IoCCmin;
+                    double s_uiVo_min = PwrRatingTemp * 1000 / (double)IoCCmin;
                     uiVo_max = (uint)s_uiVo_min;
                     if (s_uiVo_min - uiVo_max > 0.4)
                         uiVo_max++;
-                    double s2_uiVo_min = (double)(PwrRatingTemp * 100 * 6) / (double)IoCCmax;
+                    double s2_uiVo_min = PwrRatingTemp * 100 * 6 / (double)IoCCmax;
                     uiVo_min = (uint)s2_uiVo_min;
                     if (s2_uiVo_min - uiVo_min > 0.4)
                         uiVo_min++;
                 }
-                double ss_input = (double)uiVo_max * (double)uiIout / 1000;
+                double ss_input = uiVo_max * (double)uiIout / 1000;
                 s_input = (uint)ss_input;
                 if (ss_input - s_input > 0.4)
                 {
                     s_input++;
                 }
-                double s2_input = (double)uiVo_min * (double)uiIout / 1000;
+                double s2_input = uiVo_min * (double)uiIout / 1000;
                 s_input2 = (uint)s2_input;
                 if (s2_input - s_input2 > 0.4)
                 {
@@ -415,7 +415,7 @@ namespace WindowsFormsApplication_TalraVio
                     uiIo_range_ccmin *= 10;
                     uiIo_range_ccmax = ushort.Parse(val[1].Trim());
                 }
-                Calculate_Voltage_Data((uint)uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
+                Calculate_Voltage_Data(uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
                     out uiVo_min, out uiVo_max, out power_rating);
                 lab_TYK_VoRang_sub_1.Text = uiVo_min.ToString() + "-" + uiVo_max.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_1.Text = power_rating.ToString() + " Watt";
@@ -439,7 +439,7 @@ namespace WindowsFormsApplication_TalraVio
                     uiIo_range_ccmin *= 10;
                     uiIo_range_ccmax = ushort.Parse(val[1].Trim());
                 }
-                Calculate_Voltage_Data((uint)uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
+                Calculate_Voltage_Data(uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
                     out uiVo_min, out uiVo_max, out power_rating);
                 lab_TYK_VoRang_sub_2.Text = uiVo_min.ToString() + "-" + uiVo_max.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_2.Text = power_rating.ToString() + " Watt";
@@ -460,7 +460,7 @@ namespace WindowsFormsApplication_TalraVio
                     uiIo_range_ccmin *= 10;
                     uiIo_range_ccmax = ushort.Parse(val[1].Trim());
                 }
-                Calculate_Voltage_Data((uint)uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
+                Calculate_Voltage_Data(uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
                     out uiVo_min, out uiVo_max, out power_rating);
                 lab_TYK_VoRang_sub_3.Text = uiVo_min.ToString() + "-" + uiVo_max.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_3.Text = power_rating.ToString() + " Watt";
@@ -481,7 +481,7 @@ namespace WindowsFormsApplication_TalraVio
                     uiIo_range_ccmin *= 10;
                     uiIo_range_ccmax = ushort.Parse(val[1].Trim());
                 }
-                Calculate_Voltage_Data((uint)uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
+                Calculate_Voltage_Data(uiIout, uiIo_range_ccmin, uiIo_range_ccmax,
                     out uiVo_min, out uiVo_max, out power_rating);
                 lab_TYK_VoRang_sub_4.Text = uiVo_min.ToString() + "-" + uiVo_max.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_4.Text = power_rating.ToString() + " Watt";

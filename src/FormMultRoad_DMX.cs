@@ -571,7 +571,7 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         public void SetDmxFailTime(ushort val)
         {
-            decimal value = (decimal)val / 10m;
+            decimal value = val / 10m;
             if (val > VALSANEX_dmx_FailModeTime.Maximum)
             {
                 val = (byte)VALSANEX_dmx_FailModeTime.Minimum;

@@ -354,12 +354,12 @@ namespace WindowsFormsApplication_TalraVio
             {
                 try
                 {
-                    TmDim_Lev1.Value = (decimal)TsDimLev[0];
-                    TmDim_Lev2.Value = (decimal)TsDimLev[1];
-                    TmDim_Lev3.Value = (decimal)TsDimLev[2];
-                    TmDim_Lev4.Value = (decimal)TsDimLev[3];
-                    TmDim_Lev5.Value = (decimal)TsDimLev[4];
-                    TmDim_Lev6.Value = (decimal)TsDimLev[5];
+                    TmDim_Lev1.Value = TsDimLev[0];
+                    TmDim_Lev2.Value = TsDimLev[1];
+                    TmDim_Lev3.Value = TsDimLev[2];
+                    TmDim_Lev4.Value = TsDimLev[3];
+                    TmDim_Lev5.Value = TsDimLev[4];
+                    TmDim_Lev6.Value = TsDimLev[5];
 
                     TmDim_Tim1.Value = (decimal)(TsDimTim[0] / 3600.0);
                     TmDim_Tim2.Value = (decimal)(TsDimTim[1] / 3600.0);
@@ -367,7 +367,7 @@ namespace WindowsFormsApplication_TalraVio
                     TmDim_Tim4.Value = (decimal)(TsDimTim[3] / 3600.0);
                     TmDim_Tim5.Value = (decimal)(TsDimTim[4] / 3600.0);
 
-                    Fadetime.Value = (decimal)SlewRatw;
+                    Fadetime.Value = SlewRatw;
                 }
                 catch { }
             }
@@ -376,12 +376,12 @@ namespace WindowsFormsApplication_TalraVio
             {
                 try
                 {
-                    TmDim_Lev1_Pcnt.Value = (decimal)TsDimLev[0];
-                    TmDim_Lev2_Pcnt.Value = (decimal)TsDimLev[1];
-                    TmDim_Lev3_Pcnt.Value = (decimal)TsDimLev[2];
-                    TmDim_Lev4_Pcnt.Value = (decimal)TsDimLev[3];
-                    TmDim_Lev5_Pcnt.Value = (decimal)TsDimLev[4];
-                    TmDim_Lev6_Pcnt.Value = (decimal)TsDimLev[5];
+                    TmDim_Lev1_Pcnt.Value = TsDimLev[0];
+                    TmDim_Lev2_Pcnt.Value = TsDimLev[1];
+                    TmDim_Lev3_Pcnt.Value = TsDimLev[2];
+                    TmDim_Lev4_Pcnt.Value = TsDimLev[3];
+                    TmDim_Lev5_Pcnt.Value = TsDimLev[4];
+                    TmDim_Lev6_Pcnt.Value = TsDimLev[5];
 
                     TmDim_Tim1_Pcnt.Value = (decimal)(TsDimTim[0] / 100.0);
                     TmDim_Tim2_Pcnt.Value = (decimal)(TsDimTim[1] / 100.0);
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication_TalraVio
                     TmDim_Tim4_Pcnt.Value = (decimal)(TsDimTim[3] / 100.0);
                     TmDim_Tim5_Pcnt.Value = (decimal)(TsDimTim[4] / 100.0);
 
-                    Fadetime_Pcnt.Value = (decimal)SlewRatw;
+                    Fadetime_Pcnt.Value = SlewRatw;
                 }
                 catch { }
             }
@@ -398,12 +398,12 @@ namespace WindowsFormsApplication_TalraVio
             {
                 try
                 {
-                    TmDim_Lev1_Mid.Value = (decimal)TsDimLev[0];
-                    TmDim_Lev2_Mid.Value = (decimal)TsDimLev[1];
-                    TmDim_Lev3_Mid.Value = (decimal)TsDimLev[2];
-                    TmDim_Lev4_Mid.Value = (decimal)TsDimLev[3];
-                    TmDim_Lev5_Mid.Value = (decimal)TsDimLev[4];
-                    TmDim_Lev6_Mid.Value = (decimal)TsDimLev[5];
+                    TmDim_Lev1_Mid.Value = TsDimLev[0];
+                    TmDim_Lev2_Mid.Value = TsDimLev[1];
+                    TmDim_Lev3_Mid.Value = TsDimLev[2];
+                    TmDim_Lev4_Mid.Value = TsDimLev[3];
+                    TmDim_Lev5_Mid.Value = TsDimLev[4];
+                    TmDim_Lev6_Mid.Value = TsDimLev[5];
 
                     TmDim_Tim1_Mid.Value = (decimal)(TsDimTim[0] / 3600.0);
                     TmDim_Tim2_Mid.Value = (decimal)(TsDimTim[1] / 3600.0);
@@ -411,7 +411,7 @@ namespace WindowsFormsApplication_TalraVio
                     TmDim_Tim4_Mid.Value = (decimal)(TsDimTim[3] / 3600.0);
                     TmDim_Tim5_Mid.Value = (decimal)(TsDimTim[4] / 3600.0);
 
-                    Fadetime_Mid.Value = (decimal)SlewRatw;
+                    Fadetime_Mid.Value = SlewRatw;
                 }
                 catch { }
             }

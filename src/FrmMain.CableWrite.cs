@@ -487,8 +487,8 @@ namespace WindowsFormsApplication_TalraVio
                     // Sub-index 0xf0 distinguishes this packet from the numbered packets 0 to 6.
                     send_data[7] = 0xf0;
                     // Only the low byte of each of these two values is sent.
-                    send_data[8] = (byte)(frmTmr.GetMidNight());
-                    send_data[9] = (byte)(frmTmr.GetPwrOnTime());
+                    send_data[8] = frmTmr.GetMidNight();
+                    send_data[9] = frmTmr.GetPwrOnTime();
                     send_data[10] = 0xff; //Checksum
                     send_data[10] = CrcCheck.GetChecksum(send_data, 1, 10);
 
@@ -537,7 +537,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 if (mod == 4)
                 {
-                    mod = (byte)frmTmr.GetMode();
+                    mod = frmTmr.GetMode();
                     frmHome.SetDimOff_L(0);
                     frmHome.SetDimOff_H(0.2);
                 }

@@ -294,7 +294,7 @@ namespace WindowsFormsApplication_TalraVio
                             // Decimal keeps the scaling exact. For example, raw 512 with a VoMode
                             // of 48 gives 512 * 48 / 1024 = 24.
                             decimal VoutRead = NFC_CPR30.ReadWordFromBuf(0);
-                            VoutRead *= (decimal)frmHomeCV.GetVoMode();
+                            VoutRead *= frmHomeCV.GetVoMode();
                             VoutRead /= 1024;
                             decimal FreqRead = NFC_CPR30.ReadWordFromBuf(2);
                             decimal FadeInRead = NFC_CPR30.ReadByteFromBuf(8);

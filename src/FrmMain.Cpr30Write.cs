@@ -554,7 +554,7 @@ namespace WindowsFormsApplication_TalraVio
                         // toward zero by the uint cast. Example: vout 24 with GetVoMode() 48 gives
                         // 24*1024/48 = 512, stored as 02 00. GetVoMode() must be non-zero.
                         vout *= 1024;
-                        vout /= (decimal)frmHomeCV.GetVoMode();
+                        vout /= frmHomeCV.GetVoMode();
                         tbuf[i++] = (byte)((uint)vout >> 8);
                         tbuf[i++] = (byte)(uint)vout;
                         // CV layout: vout at 0-1, frequency at 2-3, the fixed words 70 and 50 at
@@ -694,30 +694,30 @@ namespace WindowsFormsApplication_TalraVio
                     // ntc4r at 10-11, ntc2 at 12-13 and ntc1 at 14-15. Then mode at 16, status at
                     // 17, ntc_ena at 18 and 0xff at 19. Tr sits at 20-21, ntc3 at 22-23, and 24-30
                     // stay 0xff.
-                    tbuf[i++] = (byte)((ushort)ntc1r >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc1r >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc2r >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc2r >> 0);
-                    tbuf[i++] = (byte)((ushort)OTP_Goal_Temp >> 8);
-                    tbuf[i++] = (byte)((ushort)OTP_Goal_Temp >> 0);
-                    tbuf[i++] = (byte)((ushort)OTP_Start_Temp >> 8);
-                    tbuf[i++] = (byte)((ushort)OTP_Start_Temp >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc3r >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc3r >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc4r >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc4r >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc2 >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc2 >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc1 >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc1 >> 0);
+                    tbuf[i++] = (byte)(ntc1r >> 8);
+                    tbuf[i++] = (byte)(ntc1r >> 0);
+                    tbuf[i++] = (byte)(ntc2r >> 8);
+                    tbuf[i++] = (byte)(ntc2r >> 0);
+                    tbuf[i++] = (byte)(OTP_Goal_Temp >> 8);
+                    tbuf[i++] = (byte)(OTP_Goal_Temp >> 0);
+                    tbuf[i++] = (byte)(OTP_Start_Temp >> 8);
+                    tbuf[i++] = (byte)(OTP_Start_Temp >> 0);
+                    tbuf[i++] = (byte)(ntc3r >> 8);
+                    tbuf[i++] = (byte)(ntc3r >> 0);
+                    tbuf[i++] = (byte)(ntc4r >> 8);
+                    tbuf[i++] = (byte)(ntc4r >> 0);
+                    tbuf[i++] = (byte)(ntc2 >> 8);
+                    tbuf[i++] = (byte)(ntc2 >> 0);
+                    tbuf[i++] = (byte)(ntc1 >> 8);
+                    tbuf[i++] = (byte)(ntc1 >> 0);
                     tbuf[i++] = temp_fun_mod;
                     tbuf[i++] = temp_fun_sta;
                     tbuf[i++] = ntc_ena;
                     tbuf[i++] = 0xff;
-                    tbuf[i++] = (byte)((ushort)OTP_Tr_Temp >> 8);
-                    tbuf[i++] = (byte)((ushort)OTP_Tr_Temp >> 0);
-                    tbuf[i++] = (byte)((ushort)ntc3 >> 8);
-                    tbuf[i++] = (byte)((ushort)ntc3 >> 0);
+                    tbuf[i++] = (byte)(OTP_Tr_Temp >> 8);
+                    tbuf[i++] = (byte)(OTP_Tr_Temp >> 0);
+                    tbuf[i++] = (byte)(ntc3 >> 8);
+                    tbuf[i++] = (byte)(ntc3 >> 0);
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                     write_flag = false;

@@ -252,7 +252,7 @@ namespace WindowsFormsApplication_TalraVio
                         else if (frmHomeCV.Visible == true)
                         {
                             decimal VoutRead = NFC_V1.ReadWordFromBuffer(0);
-                            VoutRead *= (decimal)frmHomeCV.GetVoMode();
+                            VoutRead *= frmHomeCV.GetVoMode();
                             VoutRead /= 1024;
                             decimal FreqRead = NFC_V1.ReadWordFromBuffer(2);
                             decimal FadeInRead = NFC_V1.ReadByteFromBuffer(8);

@@ -570,8 +570,8 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[index++] = dmx_c10v_mult3;           //"CH3 3:Failure level    "
                         tbuf[index++] = dmx_c10v_mult4;           //"CH4 2:Failure level    "
 
-                        tbuf[index++] = (byte)((ushort)dmx_fail_time >> 8);   //"Failure fall time      "
-                        tbuf[index++] = (byte)((ushort)dmx_fail_time & 0x00FF);
+                        tbuf[index++] = (byte)(dmx_fail_time >> 8);   //"Failure fall time      "
+                        tbuf[index++] = (byte)(dmx_fail_time & 0x00FF);
 
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         #endregion
@@ -586,7 +586,7 @@ namespace WindowsFormsApplication_TalraVio
                         // OverflowException in the cast.
                         decimal dc_voltage = vout_set;
                         dc_voltage *= 1024;
-                        dc_voltage /= (decimal)frmHomeCV.GetVoMode();                        
+                        dc_voltage /= frmHomeCV.GetVoMode();                        
                         tbuf[index++] = (byte)((uint)dc_voltage >> 8); 
                         tbuf[index++] = (byte)((uint)dc_voltage & 0x000000FF);
 

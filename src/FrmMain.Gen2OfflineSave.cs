@@ -145,8 +145,8 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     tbuf[wc++] = (byte)(l_Iout_target >> 8);
                     tbuf[wc++] = (byte)(l_Iout_target);
-                    tbuf[wc++] = (byte)(modeNFC);
-                    tbuf[wc++] = (byte)(0xFF);
+                    tbuf[wc++] = modeNFC;
+                    tbuf[wc++] = 0xFF;
                     tbuf[wc++] = (byte)(h_ShortAddr >> 8);
                     tbuf[wc++] = (byte)(h_ShortAddr);
                 }
@@ -154,8 +154,8 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     tbuf[wc++] = (byte)(l_Iout_target >> 8);
                     tbuf[wc++] = (byte)(l_Iout_target);
-                    tbuf[wc++] = (byte)(modeNFC);
-                    tbuf[wc++] = (byte)(0xFF);
+                    tbuf[wc++] = modeNFC;
+                    tbuf[wc++] = 0xFF;
                     tbuf[wc++] = (byte)(TsDimLev[0] >> 8);
                     tbuf[wc++] = (byte)(TsDimLev[0]);
                     tbuf[wc++] = (byte)((ushort)(TsDimTim[0]) >> 8);
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[wc++] = (byte)(TsSlewRate);
                     if (modeNFC == 15)
                     {
-                        tbuf[wc++] = (byte)(mn);
+                        tbuf[wc++] = mn;
                     }
                 }
                 // The checksum is set last because it is taken over the bytes before it. Any later
@@ -358,7 +358,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Only this first CLO image carries the 0xE0 enable byte. With CLO off, byte 30
                 // stays 0xFF.
                 if (en_clo)
-                    tbuf[30] = (byte)(0xE0);//Enable CLO
+                    tbuf[30] = 0xE0;//Enable CLO
                 tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                 wr_block_str = 48;
                 wr_block_end = 55;
@@ -558,7 +558,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[27] = (byte)(l_lmw >> 8);
                     tbuf[28] = (byte)(l_lmw);
                     tbuf[29] = cri;
-                    tbuf[30] = (byte)(0x55);
+                    tbuf[30] = 0x55;
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     wr_block_str = 88;
                     wr_block_end = 95;
@@ -630,13 +630,13 @@ namespace WindowsFormsApplication_TalraVio
                     // starts, DPS status, then the marker.
                     tbuf[0] = (byte)(l_cct >> 8);
                     tbuf[1] = (byte)(l_cct);
-                    tbuf[2] = (byte)(dis_typ);
+                    tbuf[2] = dis_typ;
                     for (byte bi = 0; bi < 24; bi++)
                         tbuf[bi + 3] = s[bi];
                     tbuf[27] = (byte)(l_rated_stars >> 8);
                     tbuf[28] = (byte)(l_rated_stars);
-                    tbuf[29] = (byte)(l_dps_sta);
-                    tbuf[30] = (byte)(0x55);
+                    tbuf[29] = l_dps_sta;
+                    tbuf[30] = 0x55;
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     wr_block_str = 104;
                     wr_block_end = 111;
@@ -700,7 +700,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[bi] = 0xff;
                     for (byte bi = 0; bi < 30; bi++)
                         tbuf[bi] = s[bi];
-                    tbuf[30] = (byte)(0x55);
+                    tbuf[30] = 0x55;
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     wr_block_str = 112;
                     wr_block_end = 119;
@@ -761,7 +761,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[bi] = 0xff;
                     for (byte bi = 0; bi < 30; bi++)
                         tbuf[bi] = s[bi + 30];
-                    tbuf[30] = (byte)(0x55);
+                    tbuf[30] = 0x55;
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     wr_block_str = 120;
                     wr_block_end = 127;
@@ -814,7 +814,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[10] = 0;
                     tbuf[11] = 0;
                     tbuf[28] = frmDAL.Get_EOF();
-                    tbuf[30] = (byte)(0x55);
+                    tbuf[30] = 0x55;
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     wr_block_str = 72;
                     wr_block_end = 79;

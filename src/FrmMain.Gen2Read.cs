@@ -398,7 +398,7 @@ namespace WindowsFormsApplication_TalraVio
                             // Scaling is done in decimal so nothing is rounded before the
                             // division. For example, raw 512 with GetVoMode() 24 gives 512 × 24 /
                             // 1024 = 12.
-                            output_voltage = output_voltage * (decimal)frmHomeCV.GetVoMode();
+                            output_voltage = output_voltage * frmHomeCV.GetVoMode();
                             output_voltage = output_voltage / 1024;    //Scale   20191029 base ==>1024
 
                             decimal freq;

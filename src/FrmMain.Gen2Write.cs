@@ -360,7 +360,7 @@ namespace WindowsFormsApplication_TalraVio
                                 tbuf[add_cnt++] = (byte)(UInt16)DimOff_H;
                                 tbuf[add_cnt++] = (byte)((UInt16)DimOff_L >> (8 * 1));
                                 tbuf[add_cnt++] = (byte)(UInt16)DimOff_L;
-                                tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                                tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                                 bool b_equal_sta = false;
                                 // Only bytes 8–11 are compared because they are the only ones
@@ -501,12 +501,12 @@ namespace WindowsFormsApplication_TalraVio
 
                             tbuf[add_cnt++] = (byte)(iout_val >> 8);
                             tbuf[add_cnt++] = (byte)(iout_val >> 0);
-                            tbuf[add_cnt++] = (byte)(dim_curve);
+                            tbuf[add_cnt++] = dim_curve;
                             tbuf[add_cnt++] = (0xFF);
                             tbuf[add_cnt++] = (byte)(dmx_addr >> 8);
                             tbuf[add_cnt++] = (byte)(dmx_addr >> 0);
-                            tbuf[add_cnt++] = (byte)(dmx_typ);
-                            tbuf[add_cnt++] = (byte)(dmx_level);
+                            tbuf[add_cnt++] = dmx_typ;
+                            tbuf[add_cnt++] = dmx_level;
                             tbuf[add_cnt++] = (byte)(dmx_time >> 8);
                             tbuf[add_cnt++] = (byte)(dmx_time >> 0);
                             }
@@ -514,12 +514,12 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             tbuf[add_cnt++] = (byte)(iout_val >> 8);
                             tbuf[add_cnt++] = (byte)(iout_val >> 0);
-                            tbuf[add_cnt++] = (byte)(dim_curve);
+                            tbuf[add_cnt++] = dim_curve;
                             tbuf[add_cnt++] = (0xFF);
                             tbuf[add_cnt++] = (byte)(dmx_addr >> 8);
                             tbuf[add_cnt++] = (byte)(dmx_addr >> 0);
-                            tbuf[add_cnt++] = (byte)(dmx_typ);
-                            tbuf[add_cnt++] = (byte)(dmx_level);
+                            tbuf[add_cnt++] = dmx_typ;
+                            tbuf[add_cnt++] = dmx_level;
                             tbuf[add_cnt++] = (byte)(dmx_time >> 8);
                             tbuf[add_cnt++] = (byte)(dmx_time >> 0);
                             }
@@ -532,7 +532,7 @@ namespace WindowsFormsApplication_TalraVio
                             // pairs at 4–23, the sixth level at 24–25 and the slew rate at 26–27.
                             tbuf[add_cnt++] = (byte)(iout_val >> 8);
                             tbuf[add_cnt++] = (byte)(iout_val >> 0);
-                            tbuf[add_cnt++] = (byte)(dim_mode);
+                            tbuf[add_cnt++] = dim_mode;
                             tbuf[add_cnt++] = 0xFF;
                             tbuf[add_cnt++] = (byte)(TsDimLev[0] >> 8);
                             tbuf[add_cnt++] = (byte)(TsDimLev[0] >> 0);
@@ -562,7 +562,7 @@ namespace WindowsFormsApplication_TalraVio
                             // bytes 29–30 stay 0xFF.
                             if (dim_mode == 0x0f)
                                 {
-                                tbuf[add_cnt++] = (byte)(temp_timer);
+                                tbuf[add_cnt++] = temp_timer;
                                 }
                             }
                         else
@@ -589,7 +589,7 @@ namespace WindowsFormsApplication_TalraVio
                             ushort tmp_DimOff_L = (ushort)((ushort)DimOff_L | 0xA000);
                             tbuf[add_cnt++] = (byte)(iout_val >> 8);
                             tbuf[add_cnt++] = (byte)(iout_val >> 0);
-                            tbuf[add_cnt++] = (byte)(dim_mode);
+                            tbuf[add_cnt++] = dim_mode;
                             tbuf[add_cnt++] = (0xFF);
                             // Bytes 4–7 are skipped and keep 0xFF.
                             add_cnt++;
@@ -601,7 +601,7 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[add_cnt++] = (byte)(tmp_DimOff_L >> 8);
                             tbuf[add_cnt++] = (byte)(tmp_DimOff_L);
                             }
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         }
                     else if (frmMultRoad.Visible)
                         {
@@ -669,7 +669,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[add_cnt++] = (b_4_fail);
                         tbuf[add_cnt++] = (byte)(dmx_timer >> 8);
                         tbuf[add_cnt++] = (byte)(dmx_timer >> 0);
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         }
                     else
                         {
@@ -679,7 +679,7 @@ namespace WindowsFormsApplication_TalraVio
                         // of zero throws DivideByZeroException.
                         decimal decVoltData = decVoltVal;
                         decVoltData *= 1024;
-                        decVoltData /= (decimal)frmHomeCV.GetVoMode();
+                        decVoltData /= frmHomeCV.GetVoMode();
 
                         tbuf[add_cnt++] = (byte)((UInt32)decVoltData >> (8 * 1));
                         tbuf[add_cnt++] = (byte)((UInt32)decVoltData >> (8 * 0));
@@ -687,10 +687,10 @@ namespace WindowsFormsApplication_TalraVio
                         // 70 and 50 here.
                         tbuf[add_cnt++] = (byte)((UInt32)decFreqVal >> (8 * 1));
                         tbuf[add_cnt++] = (byte)((UInt32)decFreqVal >> (8 * 0));
-                        tbuf[add_cnt++] = (byte)((ushort)fc_on >> (8 * 1));
-                        tbuf[add_cnt++] = (byte)((ushort)fc_on >> (8 * 0));
-                        tbuf[add_cnt++] = (byte)((ushort)fc_off >> (8 * 1));
-                        tbuf[add_cnt++] = (byte)((ushort)fc_off >> (8 * 0));
+                        tbuf[add_cnt++] = (byte)(fc_on >> (8 * 1));
+                        tbuf[add_cnt++] = (byte)(fc_on >> (8 * 0));
+                        tbuf[add_cnt++] = (byte)(fc_off >> (8 * 1));
+                        tbuf[add_cnt++] = (byte)(fc_off >> (8 * 0));
                         // Fade values are cast to a byte, dropping any fraction. A decimal outside
                         // 0–255 throws OverflowException on this cast.
                         tbuf[add_cnt++] = (byte)decFadeInVal;
@@ -704,7 +704,7 @@ namespace WindowsFormsApplication_TalraVio
                         // Only this layout marks byte 30 with 0x56; the DALI, voltage-mode level
                         // and luminaire blocks use 0x55.
                         tbuf[30] = 0x56;
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         }
                     // b_equal_sta is true when any byte differs. Only then is the block written,
                     // and the state steps back to 11 so the block is read again and compared.
@@ -829,9 +829,9 @@ namespace WindowsFormsApplication_TalraVio
                         ushort temp_ntc_min = NTC_Res_2_ADC_Volt(ntc_min_limit);
                         ushort temp_ntc_max = NTC_Res_2_ADC_Volt(ntc_max_limit);
                         ushort temp_ext_res = NTC_Res_2_ADC_Volt(ext_res_val);
-                        dim_adc = (ushort)(((double)temp_ntc_min * ADC_MAX_VALUE) / 330d);
-                        dim_adc2 = (ushort)(((double)temp_ntc_max * ADC_MAX_VALUE) / 330d);
-                        ext_res_adc = (ushort)(((double)temp_ext_res * ADC_MAX_VALUE) / 330d);
+                        dim_adc = (ushort)((temp_ntc_min * ADC_MAX_VALUE) / 330d);
+                        dim_adc2 = (ushort)((temp_ntc_max * ADC_MAX_VALUE) / 330d);
+                        ext_res_adc = (ushort)((temp_ext_res * ADC_MAX_VALUE) / 330d);
                         }
                     // Both temperature words carry the upper limit and both voltage words carry
                     // its ADC figure; config byte 1 repeats config byte 2.
@@ -876,7 +876,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[add_cnt++] = (byte)(ext_res_val >> 0);
                     tbuf[add_cnt++] = (byte)(ext_res_adc >> 8);
                     tbuf[add_cnt++] = (byte)(ext_res_adc >> 0);
-                    tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                    tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     {
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -960,7 +960,7 @@ namespace WindowsFormsApplication_TalraVio
                     if (frmCLO.GetCLOEna())
                         tbuf[30] = (0x40 | 0x80 | 0x20);
 
-                    tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                    tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                     {
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -1036,7 +1036,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[cnt * 4 + 3] = (byte)CLO_DimTim[cnt + 7];
                         }
 
-                    tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                    tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                     bool b_equal_sta = false;
                     for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -1223,7 +1223,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[11] = (0);
                         tbuf[28] = frmDAL.Get_EOF();
                         tbuf[30] = 0x55;
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
                             {
@@ -1272,7 +1272,7 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[10] = (0);
                             tbuf[11] = (0);
                             tbuf[30] = 0x55;
-                            tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                            tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                             bool b_equal_sta = false;
                             for (byte cnt = 0; cnt < tbuf.Length; cnt++)
                             {
@@ -1420,7 +1420,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[29] = (CRI);
                         tbuf[30] = 0x55;
 
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -1522,16 +1522,16 @@ namespace WindowsFormsApplication_TalraVio
 
                         tbuf[0] = (byte)(color_tempeture_set >> ((8 * 1)));
                         tbuf[1] = (byte)(color_tempeture_set >> ((8 * 0)));
-                        tbuf[2] = (byte)dis_type;
+                        tbuf[2] = dis_type;
                         for (byte i = 0; i < 24; i++)
                             {
                             tbuf[i + 3] = bytes[i];
                             }
                         tbuf[27] = (byte)(Start_Count_Set >> ((8 * 1)));
                         tbuf[28] = (byte)(Start_Count_Set >> ((8 * 0)));
-                        tbuf[29] = (byte)dps_sta;
+                        tbuf[29] = dps_sta;
                         tbuf[30] = 0x55;
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -1626,8 +1626,8 @@ namespace WindowsFormsApplication_TalraVio
                             }
                         for (byte i = 0; i < 30; i++)
                             tbuf[i] = bytes[i];
-                        tbuf[30] = (byte)0x55;
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[30] = 0x55;
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
@@ -1720,8 +1720,8 @@ namespace WindowsFormsApplication_TalraVio
                         // Second half of the 60-byte buffer, laid out as in step 28.
                         for (byte i = 0; i < 30; i++)
                             tbuf[i] = bytes[i + 30];
-                        tbuf[30] = (byte)0x55;
-                        tbuf[31] = CrcCheck.GetChecksum(tbuf, (uint)0, (uint)31);
+                        tbuf[30] = 0x55;
+                        tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         bool b_equal_sta = false;
                         for (byte cnt = 0; cnt < tbuf.Length; cnt++)
                             {

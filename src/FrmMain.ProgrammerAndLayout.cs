@@ -325,8 +325,8 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         private ushort get_ntc_res_val(ushort res)
         {
-            int num = 10 + (int)res;
-            return (ushort)(1024.0 * (double)num / (double)(num + 2000));
+            int num = 10 + res;
+            return (ushort)(1024.0 * num / (num + 2000));
         }
 
         /// <summary>
@@ -649,7 +649,7 @@ namespace WindowsFormsApplication_TalraVio
                     // The channel count is the model's last character. A non-digit makes
                     // Convert.ToByte throw, and an empty model makes Last throw; both fall back to
                     // 4.
-                    b = Convert.ToByte(((IEnumerable<char>)str).Last<char>().ToString());
+                    b = Convert.ToByte(str.Last<char>().ToString());
                 }
                 catch
                 {
@@ -790,90 +790,90 @@ namespace WindowsFormsApplication_TalraVio
                 // Multiply before dividing so that integer truncation happens only once. For 8350
                 // this gives 750*2/1500 = 1, so the result is 46. The products stay small, at most
                 // a few thousand, and cannot overflow int.
-                nc_volt_i = (int)(9100 - res);
+                nc_volt_i = 9100 - res;
                 nc_volt_i *= 2;
                 nc_volt_i /= 1500;
                 nc_volt_i = nc_volt_i + 45;
             }
             else if (res >= 7100)
             {
-                nc_volt_i = (int)(7600 - res);
+                nc_volt_i = 7600 - res;
                 nc_volt_i /= 500;
                 nc_volt_i = nc_volt_i + 47;
             }
             else if (res >= 6100)
             {
-                nc_volt_i = (int)(7100 - res);
+                nc_volt_i = 7100 - res;
                 nc_volt_i *= 2;
                 nc_volt_i /= 1000;
                 nc_volt_i = nc_volt_i + 48;
             }
             else if (res >= 5000)
             {
-                nc_volt_i = (int)(6100 - res);
+                nc_volt_i = 6100 - res;
                 nc_volt_i *= 2;
                 nc_volt_i /= 1100;
                 nc_volt_i = nc_volt_i + 50;
             }
             else if (res >= 4000)
             {
-                nc_volt_i = (int)(5000 - res);
+                nc_volt_i = 5000 - res;
                 nc_volt_i *= 4;
                 nc_volt_i /= 1000;
                 nc_volt_i = nc_volt_i + 52;
             }
             else if (res >= 3000)
             {
-                nc_volt_i = (int)(4000 - res);
+                nc_volt_i = 4000 - res;
                 nc_volt_i *= 7;
                 nc_volt_i /= 1000;
                 nc_volt_i = nc_volt_i + 56;
             }
             else if (res >= 2600)
             {
-                nc_volt_i = (int)(3000 - res);
+                nc_volt_i = 3000 - res;
                 nc_volt_i *= 3;
                 nc_volt_i /= 400;
                 nc_volt_i = nc_volt_i + 63;
             }
             else if (res >= 2200)
             {
-                nc_volt_i = (int)(2600 - res);
+                nc_volt_i = 2600 - res;
                 nc_volt_i *= 4;
                 nc_volt_i /= 400;
                 nc_volt_i = nc_volt_i + 66;
             }
             else if (res >= 1800)
             {
-                nc_volt_i = (int)(2200 - res);
+                nc_volt_i = 2200 - res;
                 nc_volt_i *= 5;
                 nc_volt_i /= 400;
                 nc_volt_i = nc_volt_i + 70;
             }
             else if (res >= 1200)
             {
-                nc_volt_i = (int)(1800 - res);
+                nc_volt_i = 1800 - res;
                 nc_volt_i *= 17;
                 nc_volt_i /= 600;
                 nc_volt_i = nc_volt_i + 75;
             }
             else if (res >= 1000)
             {
-                nc_volt_i = (int)(1200 - res);
+                nc_volt_i = 1200 - res;
                 nc_volt_i *= 7;
                 nc_volt_i /= 200;
                 nc_volt_i = nc_volt_i + 92;
             }
             else if (res >= 750)
             {
-                nc_volt_i = (int)(1000 - res);
+                nc_volt_i = 1000 - res;
                 nc_volt_i *= 15;
                 nc_volt_i /= 250;
                 nc_volt_i = nc_volt_i + 99;
             }
             else if (res >= 600)
             {
-                nc_volt_i = (int)(750 - res);
+                nc_volt_i = 750 - res;
                 nc_volt_i *= 12;
                 nc_volt_i /= 150;
                 nc_volt_i = nc_volt_i + 114;

@@ -222,7 +222,7 @@ namespace WindowsFormsApplication_TalraVio
             txbuf[5] = block_cnt;
             for (uint i = 0; i < len; i++)
             {
-                txbuf[6 + i] = (byte)buf[i];
+                txbuf[6 + i] = buf[i];
             }
 
             byte check = 0;
@@ -252,10 +252,10 @@ namespace WindowsFormsApplication_TalraVio
             txbuf[4] = block_num;
 
 
-            txbuf[5] = (byte)buf[0];
-            txbuf[6] = (byte)buf[1];
-            txbuf[7] = (byte)buf[2];
-            txbuf[8] = (byte)buf[3];
+            txbuf[5] = buf[0];
+            txbuf[6] = buf[1];
+            txbuf[7] = buf[2];
+            txbuf[8] = buf[3];
 
             byte check = 0;
             for (uint i = 1; i < len + 5; i++)
@@ -331,7 +331,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             for (byte i = 0; i < len; i++)
             {
-                ch1[i] = (byte)ch[i];
+                ch1[i] = ch[i];
             }
 
 
@@ -343,7 +343,7 @@ namespace WindowsFormsApplication_TalraVio
             txbuf[3] = 32;
             for (byte i = 0; i < 32; i++)
             {
-                txbuf[i + 4] = (byte)ch1[i];
+                txbuf[i + 4] = ch1[i];
             }
 
             byte check = 0;
@@ -353,7 +353,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[36] = check;
             serialPort1.DiscardInBuffer();
-            serialPort1.Write(txbuf, 0, (int)(4 + 32 + 1));
+            serialPort1.Write(txbuf, 0, 4 + 32 + 1);
         }
 
         /// <summary>

@@ -317,13 +317,13 @@ namespace WindowsFormsApplication_TalraVio
 
                 // These products are computed here but are never written to any output; only
                 // Vo_min_t, Vo_max_t and the rating leave the method.
-                temp_V_temp = (double)Vo_max_t * (double)uiIout / 1000;
+                temp_V_temp = Vo_max_t * (double)uiIout / 1000;
                 temp_Vomax = (uint)(temp_V_temp);
                 if ((temp_V_temp - temp_Vomax) > 0.4)
                 {
                     temp_Vomax = temp_Vomax + 1;
                 }
-                temp_V_temp1 = (double)Vo_min_t * (double)uiIout / 1000;
+                temp_V_temp1 = Vo_min_t * (double)uiIout / 1000;
                 temp_Vomin = (uint)(temp_V_temp1);
                 if ((temp_V_temp1 - temp_Vomin) > 0.4)
                 {
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication_TalraVio
                 string[] str_now = dmx_Iout_Range_sub_1.Text.Replace("mA", "").Trim().Split('-');
                 if (str_now.Length == 2)
                 {
-                    IoCCmin = (ushort)UInt16.Parse(str_now[0].Trim());
+                    IoCCmin = UInt16.Parse(str_now[0].Trim());
                     // The parsed minimum is scaled by ten before the calculation; "210" becomes
                     // 2100.
                     IoCCmin *= 10;
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication_TalraVio
                 string[] str_now = dmx_Iout_Range_sub_2.Text.Replace("mA", "").Trim().Split('-');
                 if (str_now.Length == 2)
                 {
-                    IoCCmin = (ushort)UInt16.Parse(str_now[0].Trim());
+                    IoCCmin = UInt16.Parse(str_now[0].Trim());
                     IoCCmin *= 10;
 
                     IoCCmax = UInt16.Parse(str_now[1].Trim());
@@ -430,7 +430,7 @@ namespace WindowsFormsApplication_TalraVio
                 string[] str_now = dmx_Iout_Range_sub_3.Text.Replace("mA", "").Trim().Split('-');
                 if (str_now.Length == 2)
                 {
-                    IoCCmin = (ushort)UInt16.Parse(str_now[0].Trim());
+                    IoCCmin = UInt16.Parse(str_now[0].Trim());
                     IoCCmin *= 10;
                     IoCCmax = UInt16.Parse(str_now[1].Trim());
                 }
@@ -464,7 +464,7 @@ namespace WindowsFormsApplication_TalraVio
                 string[] str_now = dmx_Iout_Range_sub_4.Text.Replace("mA", "").Trim().Split('-');
                 if (str_now.Length == 2)
                 {
-                    IoCCmin =(ushort)UInt16.Parse(str_now[0].Trim());
+                    IoCCmin = UInt16.Parse(str_now[0].Trim());
                     IoCCmin*=10;
                     IoCCmax = UInt16.Parse(str_now[1].Trim());
                 }
