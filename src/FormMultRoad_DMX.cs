@@ -518,42 +518,42 @@ namespace WindowsFormsApplication_TalraVio
         private void update_Lab_VALSANEX_dmx_MinLev()
         {
             byte dMXminLev = GetDMXminLev();
-            double num = 0.0;
+            double percent = 0.0;
             if (VALSANEX_DimCurve_Lin.Checked)
             {
                 if (dMXminLev != 1)
                 {
-                    num = dMXminLev;
-                    num /= 255.0;
+                    percent = dMXminLev;
+                    percent /= 255.0;
                 }
                 else
                 {
-                    num = 0.001;
+                    percent = 0.001;
                 }
             }
             else
             {
-                num = DMX_LogTable[dMXminLev];
-                num /= 16000.0;
+                percent = DMX_LogTable[dMXminLev];
+                percent /= 16000.0;
             }
-            if (num < 0.001)
+            if (percent < 0.001)
             {
-                num = 0.001;
+                percent = 0.001;
             }
-            if (num > 1.0)
+            if (percent > 1.0)
             {
-                num = 1.0;
+                percent = 1.0;
             }
-            num /= 0.01;
+            percent /= 0.01;
             // Exactly 100 is shown without decimals; everything else gets two decimals, so the
             // floor shows as 0.10%.
-            if (num == 100.0 || num == 0.0)
+            if (percent == 100.0 || percent == 0.0)
             {
-                VALSANEX_dmx_MinDimLev.Unit = "(" + num.ToString("0") + "%)";
+                VALSANEX_dmx_MinDimLev.Unit = "(" + percent.ToString("0") + "%)";
             }
             else
             {
-                VALSANEX_dmx_MinDimLev.Unit = "(" + num.ToString("0.00") + "%)";
+                VALSANEX_dmx_MinDimLev.Unit = "(" + percent.ToString("0.00") + "%)";
             }
         }
 
@@ -664,42 +664,42 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         public void DMX_CH_Set(byte ch_num)
         {
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
+            bool showCh1 = false;
+            bool showCh2 = false;
+            bool showCh3 = false;
+            bool showCh4 = false;
             if (ch_num >= 1)
             {
-                flag = true;
+                showCh1 = true;
             }
             if (ch_num >= 2)
             {
-                flag2 = true;
+                showCh2 = true;
             }
             if (ch_num >= 3)
             {
-                flag3 = true;
+                showCh3 = true;
             }
             if (ch_num >= 4)
             {
-                flag4 = true;
+                showCh4 = true;
             }
-            VALSANEX_Fail_Lev_sub_1.Enabled = flag;
-            VALSANEX_Fail_Lev_sub_1.Visible = flag;
-            VALSANEX_dmx_addr1.Visible = flag;
-            lb_CH1.Visible = flag;
-            VALSANEX_Fail_Lev_sub_2.Enabled = flag2;
-            VALSANEX_Fail_Lev_sub_2.Visible = flag2;
-            VALSANEX_dmx_addr2.Visible = flag2;
-            lb_CH2.Visible = flag2;
-            VALSANEX_Fail_Lev_sub_3.Enabled = flag3;
-            VALSANEX_Fail_Lev_sub_3.Visible = flag3;
-            VALSANEX_dmx_addr3.Visible = flag3;
-            lb_CH3.Visible = flag3;
-            VALSANEX_Fail_Lev_sub_4.Enabled = flag4;
-            VALSANEX_Fail_Lev_sub_4.Visible = flag4;
-            VALSANEX_dmx_addr4.Visible = flag4;
-            lb_CH4.Visible = flag4;
+            VALSANEX_Fail_Lev_sub_1.Enabled = showCh1;
+            VALSANEX_Fail_Lev_sub_1.Visible = showCh1;
+            VALSANEX_dmx_addr1.Visible = showCh1;
+            lb_CH1.Visible = showCh1;
+            VALSANEX_Fail_Lev_sub_2.Enabled = showCh2;
+            VALSANEX_Fail_Lev_sub_2.Visible = showCh2;
+            VALSANEX_dmx_addr2.Visible = showCh2;
+            lb_CH2.Visible = showCh2;
+            VALSANEX_Fail_Lev_sub_3.Enabled = showCh3;
+            VALSANEX_Fail_Lev_sub_3.Visible = showCh3;
+            VALSANEX_dmx_addr3.Visible = showCh3;
+            lb_CH3.Visible = showCh3;
+            VALSANEX_Fail_Lev_sub_4.Enabled = showCh4;
+            VALSANEX_Fail_Lev_sub_4.Visible = showCh4;
+            VALSANEX_dmx_addr4.Visible = showCh4;
+            lb_CH4.Visible = showCh4;
         }
 
         /// <summary>
@@ -811,138 +811,134 @@ namespace WindowsFormsApplication_TalraVio
         private void VALSANEX_Fail_Lev_sub_1_ValueChanged(object sender, EventArgs e)
         {
             // The control range is 0 to 255, so the cast to byte cannot lose the value.
-            byte b = (byte)VALSANEX_Fail_Lev_sub_1.Value;
-            byte b2 = b;
-            double num = 0.0;
+            byte level = (byte)VALSANEX_Fail_Lev_sub_1.Value;
+            double percent = 0.0;
             if (VALSANEX_DimCurve_Lin.Checked)
             {
-                if (b2 != 1)
+                if (level != 1)
                 {
-                    num = b2;
-                    num /= 255.0;
+                    percent = level;
+                    percent /= 255.0;
                 }
                 else
                 {
-                    num = 0.001;
+                    percent = 0.001;
                 }
             }
             else
             {
-                num = DMX_LogTable[b2];
-                num /= 16000.0;
+                percent = DMX_LogTable[level];
+                percent /= 16000.0;
             }
-            if (num < 0.001)
+            if (percent < 0.001)
             {
-                num = 0.001;
+                percent = 0.001;
             }
-            if (num > 1.0)
+            if (percent > 1.0)
             {
-                num = 1.0;
+                percent = 1.0;
             }
-            num /= 0.01;
-            VALSANEX_Fail_Lev_sub_1.Unit = "(" + num.ToString("0") + "%)";
+            percent /= 0.01;
+            VALSANEX_Fail_Lev_sub_1.Unit = "(" + percent.ToString("0") + "%)";
         }
 
         private void VALSANEX_Fail_Lev_sub_2_ValueChanged(object sender, EventArgs e)
         {
-            byte b = (byte)VALSANEX_Fail_Lev_sub_2.Value;
-            byte b2 = b;
-            double num = 0.0;
+            byte level = (byte)VALSANEX_Fail_Lev_sub_2.Value;
+            double percent = 0.0;
             if (VALSANEX_DimCurve_Lin.Checked)
             {
-                if (b2 != 1)
+                if (level != 1)
                 {
-                    num = b2;
-                    num /= 255.0;
+                    percent = level;
+                    percent /= 255.0;
                 }
                 else
                 {
-                    num = 0.001;
+                    percent = 0.001;
                 }
             }
             else
             {
-                num = DMX_LogTable[b2];
-                num /= 16000.0;
+                percent = DMX_LogTable[level];
+                percent /= 16000.0;
             }
-            if (num < 0.001)
+            if (percent < 0.001)
             {
-                num = 0.001;
+                percent = 0.001;
             }
-            if (num > 1.0)
+            if (percent > 1.0)
             {
-                num = 1.0;
+                percent = 1.0;
             }
-            num /= 0.01;
-            VALSANEX_Fail_Lev_sub_2.Unit = "(" + num.ToString("0") + "%)";
+            percent /= 0.01;
+            VALSANEX_Fail_Lev_sub_2.Unit = "(" + percent.ToString("0") + "%)";
         }
 
         private void VALSANEX_Fail_Lev_sub_3_ValueChanged(object sender, EventArgs e)
         {
-            byte b = (byte)VALSANEX_Fail_Lev_sub_3.Value;
-            byte b2 = b;
-            double num = 0.0;
+            byte level = (byte)VALSANEX_Fail_Lev_sub_3.Value;
+            double percent = 0.0;
             if (VALSANEX_DimCurve_Lin.Checked)
             {
-                if (b2 != 1)
+                if (level != 1)
                 {
-                    num = b2;
-                    num /= 255.0;
+                    percent = level;
+                    percent /= 255.0;
                 }
                 else
                 {
-                    num = 0.001;
+                    percent = 0.001;
                 }
             }
             else
             {
-                num = DMX_LogTable[b2];
-                num /= 16000.0;
+                percent = DMX_LogTable[level];
+                percent /= 16000.0;
             }
-            if (num < 0.001)
+            if (percent < 0.001)
             {
-                num = 0.001;
+                percent = 0.001;
             }
-            if (num > 1.0)
+            if (percent > 1.0)
             {
-                num = 1.0;
+                percent = 1.0;
             }
-            num /= 0.01;
-            VALSANEX_Fail_Lev_sub_3.Unit = "(" + num.ToString("0") + "%)";
+            percent /= 0.01;
+            VALSANEX_Fail_Lev_sub_3.Unit = "(" + percent.ToString("0") + "%)";
         }
 
         private void VALSANEX_Fail_Lev_sub_4_ValueChanged(object sender, EventArgs e)
         {
-            byte b = (byte)VALSANEX_Fail_Lev_sub_4.Value;
-            byte b2 = b;
-            double num = 0.0;
+            byte level = (byte)VALSANEX_Fail_Lev_sub_4.Value;
+            double percent = 0.0;
             if (VALSANEX_DimCurve_Lin.Checked)
             {
-                if (b2 != 1)
+                if (level != 1)
                 {
-                    num = b2;
-                    num /= 255.0;
+                    percent = level;
+                    percent /= 255.0;
                 }
                 else
                 {
-                    num = 0.001;
+                    percent = 0.001;
                 }
             }
             else
             {
-                num = DMX_LogTable[b2];
-                num /= 16000.0;
+                percent = DMX_LogTable[level];
+                percent /= 16000.0;
             }
-            if (num < 0.001)
+            if (percent < 0.001)
             {
-                num = 0.001;
+                percent = 0.001;
             }
-            if (num > 1.0)
+            if (percent > 1.0)
             {
-                num = 1.0;
+                percent = 1.0;
             }
-            num /= 0.01;
-            VALSANEX_Fail_Lev_sub_4.Unit = "(" + num.ToString("0") + "%)";
+            percent /= 0.01;
+            VALSANEX_Fail_Lev_sub_4.Unit = "(" + percent.ToString("0") + "%)";
         }
 
         /// <summary>
@@ -966,33 +962,33 @@ namespace WindowsFormsApplication_TalraVio
             }
             // Counts visible channel labels from CH4 down; CH1 is always counted. Visible reads
             // false while the form itself is hidden, so a hidden panel counts as one channel.
-            byte b = 4;
+            byte channels = 4;
             if (!lb_CH4.Visible)
             {
-                b--;
+                channels--;
             }
             if (!lb_CH3.Visible)
             {
-                b--;
+                channels--;
             }
             if (!lb_CH2.Visible)
             {
-                b--;
+                channels--;
             }
             VALSANEX_dmx_addr1.Value = VALSANEX_dmx_start_addr.Value;
-            ushort num = Convert.ToUInt16(VALSANEX_dmx_addr1.Value);
+            ushort start = Convert.ToUInt16(VALSANEX_dmx_addr1.Value);
             // Sync off: addresses are start, start+1, start+2, start+3, and the start is capped at
             // 513 minus the visible channel count so the last visible channel stays within 512.
             // Example: four channels and a start of 511 become 509, 510, 511, 512.
-            if (num > 513 - b)
+            if (start > 513 - channels)
             {
-                num = (ushort)(513 - b);
-                VALSANEX_dmx_addr1.Value = num;
+                start = (ushort)(513 - channels);
+                VALSANEX_dmx_addr1.Value = start;
                 // Writing the start address raises its ValueChanged and re-enters this handler;
                 // the second pass is already within the cap, so it does not clamp again.
-                VALSANEX_dmx_start_addr.Value = num;
+                VALSANEX_dmx_start_addr.Value = start;
             }
-            VALSANEX_dmx_addr1.Value = num;
+            VALSANEX_dmx_addr1.Value = start;
             VALSANEX_dmx_addr2.Value = Convert.ToUInt16(VALSANEX_dmx_addr1.Value) + 1;
             VALSANEX_dmx_addr3.Value = Convert.ToUInt16(VALSANEX_dmx_addr2.Value) + 1;
             VALSANEX_dmx_addr4.Value = Convert.ToUInt16(VALSANEX_dmx_addr3.Value) + 1;
