@@ -420,7 +420,7 @@ namespace WindowsFormsApplication_TalraVio
             ushort iout_read = 0;
             ushort iout_max = 0;
             ushort iout_min = 0;
-            bool flag = false;
+            bool clamped = false;
             try
             {
                 iout_max = Convert.ToUInt16(Iout_set.Maximum);
@@ -438,12 +438,12 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Runs after the catch as well, so the fallback values are clamped too. With the
                 // fallback, the read value equals the maximum and no write-back occurs.
-                flag = false;
-                if (iout_read > iout_max) { iout_read = iout_max; flag = true; }
-                if (iout_read < iout_min) { iout_read = iout_min; flag = true; }
+                clamped = false;
+                if (iout_read > iout_max) { iout_read = iout_max; clamped = true; }
+                if (iout_read < iout_min) { iout_read = iout_min; clamped = true; }
             }
             // The control and driver info are rewritten only when the value had to be clamped.
-            if (flag)
+            if (clamped)
             {
                 Iout_set.Value = iout_read;
                 Driver_Info_update(iout_read);

@@ -187,24 +187,24 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         public ushort GetSubIoutSet(ushort index)
         {
-            ushort num = 0;
+            ushort iout = 0;
             if (index == 1)
             {
-                num = Convert.ToUInt16(TYK_Iout_set_sub_1.Value);
+                iout = Convert.ToUInt16(TYK_Iout_set_sub_1.Value);
             }
             if (index == 2)
             {
-                num = Convert.ToUInt16(TYK_Iout_set_sub_2.Value);
+                iout = Convert.ToUInt16(TYK_Iout_set_sub_2.Value);
             }
             if (index == 3)
             {
-                num = Convert.ToUInt16(TYK_Iout_set_sub_3.Value);
+                iout = Convert.ToUInt16(TYK_Iout_set_sub_3.Value);
             }
             if (index == 4)
             {
-                num = Convert.ToUInt16(TYK_Iout_set_sub_4.Value);
+                iout = Convert.ToUInt16(TYK_Iout_set_sub_4.Value);
             }
-            return num;
+            return iout;
         }
         /// <summary>
         /// An index outside 1 to 4 yields the full span, 0 to MASK_USHORT. The casts drop any

@@ -228,20 +228,20 @@ namespace WindowsFormsApplication_TalraVio
                 if (CheckRecvValid(recBuf, recLen))
                 {
                     string strReceiving = string.Empty;
-                    byte num;
+                    byte nameLength;
                     // The name takes 20 bytes from index 7 in replies shorter than 20, and 23
                     // bytes otherwise; index 7 + 22 = 29 still lies inside the 32-byte buffer.
                     // 0xFF bytes are padding and are dropped; every other byte becomes one char of
                     // the same code.
                     if (recLen < 20)
                     {
-                        num = 20;
+                        nameLength = 20;
                     }
                     else
                     {
-                        num = 23;
+                        nameLength = 23;
                     }
-                    for (byte i = 0; i < num; i++)
+                    for (byte i = 0; i < nameLength; i++)
                     {
                         byte k = recBuf[(i + 7)];
                         if (k != 0xFF)
@@ -642,7 +642,7 @@ namespace WindowsFormsApplication_TalraVio
                 uint recLen = 0;
                 CBL_PRG.ReceiveMessage(recBuf, ref recLen);
 
-                bool flag = false;
+                bool cloEnabled = false;
                 if (false == CheckRecvValid(recBuf, recLen))
                 {
                     usb_read_res = 3;
@@ -656,17 +656,17 @@ namespace WindowsFormsApplication_TalraVio
                     this.frmCLO.SetTotalHours(string.Format("{0} {1}", tTim, str_Hours));
                     if (dimMode == 0xE0)
                     {
-                        flag = true;
+                        cloEnabled = true;
                     }
                     else
                     {
-                        flag = false;
+                        cloEnabled = false;
                     }
-                    this.frmCLO.SetCLOEna(flag);
+                    this.frmCLO.SetCLOEna(cloEnabled);
                 }
-                // An invalid reply leaves flag false, so the CLO table is not read and the
+                // An invalid reply leaves cloEnabled false, so the CLO table is not read and the
                 // sequence goes to the final report.
-                if (flag == true)
+                if (cloEnabled == true)
                 {
                     // The CLO entries are numbered from 1, so the loop starts at 1.
                     TmrLoop = 1;

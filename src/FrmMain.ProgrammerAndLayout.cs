@@ -986,9 +986,9 @@ namespace WindowsFormsApplication_TalraVio
                     // Read fails the status keeps "NFC Programmer Gen2" without a version.
                     if (nfc_v2_selected && NFC_V2.Read())
                     {
-                        byte b = NFC_V2.ReadBuffer[0];
-                        byte b2 = NFC_V2.ReadBuffer[1];
-                        string str = string.Format("NFC Programmer Gen2  V{0}.{1}", b, b2);
+                        byte major = NFC_V2.ReadBuffer[0];
+                        byte minor = NFC_V2.ReadBuffer[1];
+                        string str = string.Format("NFC Programmer Gen2  V{0}.{1}", major, minor);
                         update_status_lab(str);
                         nfc_v2_found = true;
                     }
@@ -1009,17 +1009,11 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         // Bytes 7, 8 and 9 of the reply form the version shown. For example, 1, 2
                         // and 3 give "Cable programmer version 1.2.3".
-                        byte b3 = buf[7];
-                        byte b4 = buf[8];
-                        byte b5 = buf[9];
-                        string str2 = string.Format("{0}{1}.{2}.{3}", new object[]
-                        {
-                            str_Prg_Rev,
-                            b3,
-                            b4,
-                            b5
-                        });
-                        update_status_lab(str2);
+                        byte major = buf[7];
+                        byte minor = buf[8];
+                        byte patch = buf[9];
+                        string str = string.Format("{0}{1}.{2}.{3}", str_Prg_Rev, major, minor, patch);
+                        update_status_lab(str);
                         tmr_Connect.Stop();
                     }
                 }
