@@ -28,7 +28,7 @@ namespace WindowsFormsApplication_TalraVio
                 // bytes 3–5 are 0xff, and the last byte is the checksum.
                 byte[] sRead = new byte[]
                 {
-                    0x55,7,VOLT_DIFF_GAP,
+                    0x55,7,0x50,
                     0xff,0xff,0xff,
                     0x20,
                     0,
@@ -492,7 +492,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 byte[] sWrite = new byte[]
                 {
-                    0x55,7,VOLT_DIFF_GAP,
+                    0x55,7,0x50,
                     0xff,0xff,0xff,
                     0x20,
                     0,
@@ -538,16 +538,16 @@ namespace WindowsFormsApplication_TalraVio
             else if (3 == bStatus_USB_Write_In_Process)
             {
                 // The 0xe0 frame opens the setting frames and the 0xe1 frame at step 17 closes
-                // them. Both carry 0x55 and SUBFORM_LOC_Y in bytes 7 and 8, so keep the settings
+                // them. Both carry 0x55 and 0xAA in bytes 7 and 8, so keep the settings
                 // between them.
                 byte[] temp = new byte[10];
                 temp[0] = 0x55;
                 temp[1] = 8;
-                temp[2] = VOLT_DIFF_GAP;
+                temp[2] = 0x50;
                 temp[3] = temp[4] = temp[5] = 0xff;
                 temp[6] = 0xe0;
                 temp[7] = 0x55;
-                temp[8] = SUBFORM_LOC_Y;
+                temp[8] = 0xAA;
                 temp[9] = 0xff;
                 temp[9] = CrcCheck.GetChecksum(temp, 1, 9);
                 CBL_PRG.SendMessage(temp, 10);
@@ -600,7 +600,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 byte[] sWrite = new byte[]
                 {
-                    0x55,29,VOLT_DIFF_GAP,
+                    0x55,29,0x50,
                     0xff,0xff,0xff,
                     0xe9,
                     0xff,
@@ -660,7 +660,7 @@ namespace WindowsFormsApplication_TalraVio
                 frmHome.GetIoutRang(out rangL, out rangH);
                 byte[] sWrite = new byte[]
                 {
-                    0x55,10,VOLT_DIFF_GAP,
+                    0x55,10,0x50,
                     0xff,0xff,0xff,
                     0xec,
                     0xff,
@@ -716,7 +716,7 @@ namespace WindowsFormsApplication_TalraVio
                 
                     byte[] sWrite = new byte[]
                     {
-                        0x55,8,VOLT_DIFF_GAP,
+                        0x55,8,0x50,
                         0xff,0xff,0xff,
                         0xed,
                         0xff,
@@ -777,7 +777,7 @@ namespace WindowsFormsApplication_TalraVio
                 temp = Math.Round(temp * DIM_DIV_BASE);
                 byte[] sWrite = new byte[]
                 {
-                    0x55,9,VOLT_DIFF_GAP,
+                    0x55,9,0x50,
                     0xff,0xff,0xff,
                     0xe5,
                     0xff,
@@ -841,7 +841,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 byte[] sWrite = new byte[]
                 {
-                    0x55,9,VOLT_DIFF_GAP,
+                    0x55,9,0x50,
                     0xff,0xff,0xff,
                     0xe5,
                     0xff,
@@ -898,7 +898,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 byte[] sWrite = new byte[]
                 {
-                    0x55,7,VOLT_DIFF_GAP,
+                    0x55,7,0x50,
                     0xff,0xff,0xff,
                     0xea,
                     0xff,
@@ -943,11 +943,11 @@ namespace WindowsFormsApplication_TalraVio
                 byte[] temp = new byte[10];
                 temp[0] = 0x55;
                 temp[1] = 8;
-                temp[2] = VOLT_DIFF_GAP;
+                temp[2] = 0x50;
                 temp[3] = temp[4] = temp[5] = 0xff;
                 temp[6] = 0xe1;
                 temp[7] = 0x55;
-                temp[8] = SUBFORM_LOC_Y;
+                temp[8] = 0xAA;
                 temp[9] = 0xff;
                 temp[9] = CrcCheck.GetChecksum(temp, 1, 9);
                 CBL_PRG.SendMessage(temp, 10);

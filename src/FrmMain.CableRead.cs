@@ -38,7 +38,7 @@ namespace WindowsFormsApplication_TalraVio
                 // minus two: 7 for the 9-byte frames, 6 for the 8-byte ones. Byte 6 holds the
                 // command code; in 9-byte frames byte 7 carries its argument, and the last byte is
                 // the checksum.
-                byte[] transmit = { 0x55, 0x07, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0x20, 0x00, 0xFF };
+                byte[] transmit = { 0x55, 0x07, 0x50, 0xFF, 0xFF, 0xFF, 0x20, 0x00, 0xFF };
                 transmit[7] = 0;
                 // The checksum always goes in the last byte, and GetChecksum is given 1 and that
                 // same index, so byte 0 is left out of it. Frames built with transmit.Length - 1
@@ -121,7 +121,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Only multi-channel drivers get the 0xAC command first.
                 if (isMultiChn)
                 {
-                    byte[] transmit = { 0x55, 0x07, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                    byte[] transmit = { 0x55, 0x07, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                     transmit[7] = 0xac;
                     transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                     CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -756,7 +756,7 @@ namespace WindowsFormsApplication_TalraVio
                 // number in byte 7 selects it: 0 here, then 1 to 4 at steps 34, 40, 46 and 52. Its
                 // reply is read only to clear it. Then 0xEC reads the current range and 0xED the
                 // current setting of that channel.
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 0x00;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -858,7 +858,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (34 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 1;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -974,7 +974,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (40 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 2;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -1088,7 +1088,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (46 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 3;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -1202,7 +1202,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (52 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 4;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -1294,7 +1294,7 @@ namespace WindowsFormsApplication_TalraVio
                 // the sequence goes to step 70.
                 if (frmSpl.Visible && frmSpl.Get_Write_Sta() && frmMultRoad_DMX.Visible)
                 {
-                    byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                    byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                     // 0xAD, 0xAE and 0xAF each pick a DMX item. The 0xED read that follows
                     // returns, in turn, the address, the dimming current and the fail settings.
                     transmit[7] = 0xAD;
@@ -1364,7 +1364,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (62 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 0xAE;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -1426,7 +1426,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (66 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 transmit[7] = 0xAF;
                 transmit[8] = CrcCheck.GetChecksum(transmit, 1, 8);
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);
@@ -1582,7 +1582,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (72 == bStatus_USB_Read_In_Process)
             {
-                byte[] transmit = { 0x55, 7, VOLT_DIFF_GAP, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
+                byte[] transmit = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xff, 0xff };
                 // The 0xED read after this selection returns max power in bytes 7-8 and min power
                 // in bytes 9-10.
                 transmit[7] = 0xAC;

@@ -135,7 +135,7 @@ namespace WindowsFormsApplication_TalraVio
         {
             if (multDrvType == 0 || multDrvType == 1 || multDrvType == 0x0B)
             {
-                ushort tempL = VOLT_DIFF_GAP, tempH = SKIP_MULTI_ARGI_DIM_OFF_WRITE, tempOff = 0;
+                ushort tempL = OTP_DEFAULT_VRST, tempH = OTP_DEFAULT_VTRG, tempOff = 0;
                 byte tempV = XmlConfigHelper.GetByte(xmlDoc, XML_NODE_OTP_VAL_H, 0);
                 ushort otpResH = XmlConfigHelper.GetUInt16(xmlDoc, XML_NODE_OTP_RES_H, 0);
                 ushort otpResL = XmlConfigHelper.GetUInt16(xmlDoc, XML_NODE_OTP_RES_U, 0);

@@ -125,7 +125,7 @@ namespace WindowsFormsApplication_TalraVio
             frmCLO.Visible = false;
             frmDAL.Visible = false;
             frmLumInfo.Visible = false;
-            tmr_Connect.Interval = 100;
+            tmr_Connect.Interval = TIMER_CONNECT_INTERVAL;
             tmr_Connect.Start();
         }
 
@@ -142,25 +142,25 @@ namespace WindowsFormsApplication_TalraVio
                 isChinese = false;
                 tBn_Language.Image = Resources.红中字;
                 tBtn_Load.Text = "Load";
-                tBtn_Load.Font = new Font(tBtn_Load.Font.FontFamily, 10f);
+                tBtn_Load.Font = new Font(tBtn_Load.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_Save.Text = "Save";
-                tBtn_Save.Font = new Font(tBtn_Save.Font.FontFamily, 10f);
+                tBtn_Save.Font = new Font(tBtn_Save.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_Read.Text = "Read";
-                tBtn_Read.Font = new Font(tBtn_Read.Font.FontFamily, 10f);
+                tBtn_Read.Font = new Font(tBtn_Read.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_Write.Text = "Write";
-                tBtn_Write.Font = new Font(tBtn_Write.Font.FontFamily, 10f);
+                tBtn_Write.Font = new Font(tBtn_Write.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_Stop.Text = "Stop";
-                tBtn_Stop.Font = new Font(tBtn_Stop.Font.FontFamily, 10f);
+                tBtn_Stop.Font = new Font(tBtn_Stop.Font.FontFamily, FONT_SIZE_EN);
                 tBn_OffLine_Save.Text = "Sync";
-                tBn_OffLine_Save.Font = new Font(tBn_OffLine_Save.Font.FontFamily, 10f);
+                tBn_OffLine_Save.Font = new Font(tBn_OffLine_Save.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_TMR.Text = "Time Dimming";
-                tBtn_TMR.Font = new Font(tBtn_TMR.Font.FontFamily, 10f);
+                tBtn_TMR.Font = new Font(tBtn_TMR.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_CLO.Text = "Constant Lumen";
-                tBtn_CLO.Font = new Font(tBtn_CLO.Font.FontFamily, 10f);
+                tBtn_CLO.Font = new Font(tBtn_CLO.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_OTP.Text = "Thermal Protection";
-                tBtn_OTP.Font = new Font(tBtn_OTP.Font.FontFamily, 10f);
+                tBtn_OTP.Font = new Font(tBtn_OTP.Font.FontFamily, FONT_SIZE_EN);
                 tBtn_Home.Text = "LED Current";
-                tBtn_Home.Font = new Font(tBtn_Home.Font.FontFamily, 10f);
+                tBtn_Home.Font = new Font(tBtn_Home.Font.FontFamily, FONT_SIZE_EN);
                 lab_status.Text = "Status:";
                 str_Connect = "Connecting NFC programmer, please wait ...";
                 str_Connect_cbl = "Connecting cable programmer, please wait ...";
@@ -201,25 +201,25 @@ namespace WindowsFormsApplication_TalraVio
             isChinese = true;
             tBn_Language.Image = Resources.红EN;
             tBtn_Load.Text = "读取档案";
-            tBtn_Load.Font = new Font(tBtn_Load.Font.FontFamily, 9f);
+            tBtn_Load.Font = new Font(tBtn_Load.Font.FontFamily, FONT_SIZE_CN);
             tBtn_Save.Text = "保存档案";
-            tBtn_Save.Font = new Font(tBtn_Save.Font.FontFamily, 9f);
+            tBtn_Save.Font = new Font(tBtn_Save.Font.FontFamily, FONT_SIZE_CN);
             tBtn_Read.Text = "读取设置";
-            tBtn_Read.Font = new Font(tBtn_Read.Font.FontFamily, 9f);
+            tBtn_Read.Font = new Font(tBtn_Read.Font.FontFamily, FONT_SIZE_CN);
             tBtn_Write.Text = "写入设置";
-            tBtn_Write.Font = new Font(tBtn_Write.Font.FontFamily, 9f);
+            tBtn_Write.Font = new Font(tBtn_Write.Font.FontFamily, FONT_SIZE_CN);
             tBtn_Stop.Text = "停止";
-            tBtn_Stop.Font = new Font(tBtn_Stop.Font.FontFamily, 9f);
+            tBtn_Stop.Font = new Font(tBtn_Stop.Font.FontFamily, FONT_SIZE_CN);
             tBn_OffLine_Save.Text = "同步档案";
-            tBn_OffLine_Save.Font = new Font(tBn_OffLine_Save.Font.FontFamily, 9f);
+            tBn_OffLine_Save.Font = new Font(tBn_OffLine_Save.Font.FontFamily, FONT_SIZE_CN);
             tBtn_TMR.Text = "定时调光";
-            tBtn_TMR.Font = new Font(tBtn_TMR.Font.FontFamily, 9f);
+            tBtn_TMR.Font = new Font(tBtn_TMR.Font.FontFamily, FONT_SIZE_CN);
             tBtn_CLO.Text = "恒定流明";
-            tBtn_CLO.Font = new Font(tBtn_CLO.Font.FontFamily, 9f);
+            tBtn_CLO.Font = new Font(tBtn_CLO.Font.FontFamily, FONT_SIZE_CN);
             tBtn_OTP.Text = "过热保护";
-            tBtn_OTP.Font = new Font(tBtn_OTP.Font.FontFamily, 9f);
+            tBtn_OTP.Font = new Font(tBtn_OTP.Font.FontFamily, FONT_SIZE_CN);
             tBtn_Home.Text = "设定电流";
-            tBtn_Home.Font = new Font(tBtn_Home.Font.FontFamily, 9f);
+            tBtn_Home.Font = new Font(tBtn_Home.Font.FontFamily, FONT_SIZE_CN);
             lab_status.Text = "状态:";
             str_Connect = "正在连接NFC编程器, 请等待 ...";
             str_Connect_cbl = "正在连接有线编程器, 请等待 ...";
@@ -325,8 +325,8 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         private ushort get_ntc_res_val(ushort res)
         {
-            int num = 10 + res;
-            return (ushort)(1024.0 * num / (num + 2000));
+            int num = NTC_SERIAL_OHM + res;
+            return (ushort)(ADC_MAX_VALUE * num / (num + NTC_REF_OHM));
         }
 
         /// <summary>
@@ -910,7 +910,7 @@ namespace WindowsFormsApplication_TalraVio
                         NFC_V2.Query_PrgFwVer();
                         update_status_lab("NFC Programmer Gen2");
                         bStatus_Connect_In_Process += 1;
-                        tmr_Connect.Interval = 100;
+                        tmr_Connect.Interval = TIMER_CONNECT_INTERVAL;
                         tmr_Connect.Start();
                         return;
                     }
@@ -973,7 +973,7 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         update_status_lab(str_Err6, Color.Red);
                     }
-                    tmr_Connect.Interval = 100;
+                    tmr_Connect.Interval = TIMER_CONNECT_INTERVAL;
                     tmr_Connect.Start();
                     return;
                 }

@@ -42,7 +42,7 @@ namespace WindowsFormsApplication_TalraVio
             catch
             {
                 // Defaults
-                ioSet1 = 0; ioSet2 = NTC_REF_OHM; ioSet3 = NTC_REF_OHM; ioSet4 = NTC_REF_OHM;
+                ioSet1 = 0; ioSet2 = 2000; ioSet3 = 2000; ioSet4 = 2000;
             }
 
             // The flag is cleared before validation, so every early return below leaves it false.
