@@ -852,7 +852,7 @@ namespace WindowsFormsApplication_TalraVio
                 NFC_V2.offline_save();
                 update_status_lab(str_Sync + "100%", null);
                 bStatus_NFC_Write_In_Process += 1;
-                tmr_nfc_v2_offline_save.Interval = 150;
+                tmr_nfc_v2_offline_save.Interval = nfv_v2_set_read_dly_ms;
                 tmr_nfc_v2_offline_save.Start();
             }
             else if (26 == bStatus_NFC_Write_In_Process)

@@ -17,7 +17,7 @@ namespace WindowsFormsApplication_TalraVio
             tmr_nfc_v2_read.Stop();
             // This is the default wait for a reader response. Branches that issue no request
             // shorten it to 20 ms, and step 16 sets its own pause.
-            tmr_nfc_v2_read.Interval = 150;
+            tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
 
             update_write_Cycle(false, null);
 
@@ -575,7 +575,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
 
                 NFC_V2.Read_NFC_blocks(72, 8);
-                tmr_nfc_v2_read.Interval = 150;
+                tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }//else if (bStatus_NFC_Read_In_Process == 10)
@@ -622,7 +622,7 @@ namespace WindowsFormsApplication_TalraVio
                 if (tBtn_LumInfo.Visible == true)
                 {
                     NFC_V2.Read_NFC_blocks(88, 8);
-                    tmr_nfc_v2_read.Interval = 150;
+                    tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
                     bStatus_NFC_Read_In_Process++;
                     tmr_nfc_v2_read.Start();
                 }
@@ -654,7 +654,7 @@ namespace WindowsFormsApplication_TalraVio
                     // D4i blocks are chained 88, 104, 112, 120. Each step parses the previous
                     // request and issues the next.
                     NFC_V2.Read_NFC_blocks(104, 8);
-                    tmr_nfc_v2_read.Interval = 150;
+                    tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
                     bStatus_NFC_Read_In_Process++;
                     tmr_nfc_v2_read.Start();
                 }
@@ -684,7 +684,7 @@ namespace WindowsFormsApplication_TalraVio
                         nfc_v2_read_fail = true;
                     }
                     NFC_V2.Read_NFC_blocks(112, 8);
-                    tmr_nfc_v2_read.Interval = 150;
+                    tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
                     bStatus_NFC_Read_In_Process++;
                     tmr_nfc_v2_read.Start();
                 }
@@ -714,7 +714,7 @@ namespace WindowsFormsApplication_TalraVio
                         nfc_v2_read_fail = true;
                     }
                     NFC_V2.Read_NFC_blocks(120, 8);
-                    tmr_nfc_v2_read.Interval = 150;
+                    tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms;
                     bStatus_NFC_Read_In_Process++;
                     tmr_nfc_v2_read.Start();
                 }

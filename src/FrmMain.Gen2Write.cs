@@ -85,7 +85,7 @@ namespace WindowsFormsApplication_TalraVio
                 NFC_V2.Read_NFC_blocks(address, 1);
                 update_status_lab(str_Writing);
                 bStatus_NFC_Write_In_Process++;
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                 tmr_nfc_v2_write.Start();
                 }
  
@@ -130,7 +130,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 NFC_V2.Read_NFC_blocks(address, 8);
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 bStatus_NFC_Write_In_Process++;
                 tmr_nfc_v2_write.Start();
@@ -161,7 +161,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 NFC_V2.Read_NFC_blocks(address, 8);
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 bStatus_NFC_Write_In_Process++;
                 tmr_nfc_v2_write.Start();
@@ -222,7 +222,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 NFC_V2.Read_NFC_blocks(address, 8);
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 bStatus_NFC_Write_In_Process++;
                 tmr_nfc_v2_write.Start();
@@ -311,7 +311,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 NFC_V2.Read_NFC_blocks(address, 8);
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 bStatus_NFC_Write_In_Process++;
                 tmr_nfc_v2_write.Start();
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication_TalraVio
                                         }
                                     NFC_V2.Write_NFC_blocks(18, 6, tbuf);
                                     write_operation = true;
-                                    tmr_nfc_v2_write.Interval = 150;
+                                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                                     }
                                 else
                                     {
@@ -441,7 +441,7 @@ namespace WindowsFormsApplication_TalraVio
                 NFC_V2.Read_NFC_blocks(address, 8);
 
                 bStatus_NFC_Write_In_Process++;
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 tmr_nfc_v2_write.Start();
                 }
@@ -721,7 +721,7 @@ namespace WindowsFormsApplication_TalraVio
                         {
                         NFC_V2.Write_NFC_blocks(32, 8, tbuf);//0x20;32
                         write_operation = true;
-                        tmr_nfc_v2_write.Interval = 150;
+                        tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                         }
                     else
                         {
@@ -781,7 +781,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     bStatus_NFC_Write_In_Process++;
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                     tmr_nfc_v2_write.Start();
                     }
@@ -891,7 +891,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(40, 8, tbuf);//0x28;40
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -927,7 +927,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 tmr_nfc_v2_write.Start();
                 }
@@ -975,7 +975,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(48, 8, tbuf);//0x30;48
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -1010,7 +1010,7 @@ namespace WindowsFormsApplication_TalraVio
                 NFC_V2.Read_NFC_blocks(address, 8);
 
                 bStatus_NFC_Write_In_Process++;
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 tmr_nfc_v2_write.Start();
                 }
@@ -1051,7 +1051,7 @@ namespace WindowsFormsApplication_TalraVio
                         {
                         NFC_V2.Write_NFC_blocks(56, 8, tbuf);//0x38;56
                         write_operation = true;
-                        tmr_nfc_v2_write.Interval = 150;
+                        tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                         }
                     else
                         {
@@ -1086,7 +1086,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 bStatus_NFC_Write_In_Process++;
 
-                tmr_nfc_v2_write.Interval = 150;
+                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                 tmr_nfc_v2_write.Start();
                 }
@@ -1147,7 +1147,7 @@ namespace WindowsFormsApplication_TalraVio
                         {
                         NFC_V2.Write_NFC_blocks(97, 3, tbuf);
                         write_operation = true;
-                        tmr_nfc_v2_write.Interval = 150;
+                        tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                         }
                     else
                         {
@@ -1184,7 +1184,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     NFC_V2.Read_NFC_blocks(address, 8);
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                     }
                 else
                     {
@@ -1237,7 +1237,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(72, 8, tbuf);//0x48;72
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -1286,7 +1286,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                                 NFC_V2.Write_NFC_blocks(72, 8, tbuf);//0x48;72
                                 write_operation = true;
-                                tmr_nfc_v2_write.Interval = 150;
+                                tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                             else
                             {
@@ -1332,7 +1332,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     NFC_V2.Read_NFC_blocks(address, 8);
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                     }
                 else
@@ -1435,7 +1435,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(88, 8, tbuf);//0x58;88
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -1475,7 +1475,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     NFC_V2.Read_NFC_blocks(address, 8);
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                     }
                 else
@@ -1546,7 +1546,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(104, 8, tbuf);//0x68;104
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -1586,7 +1586,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     NFC_V2.Read_NFC_blocks(address, 8);
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                     }
                 else
@@ -1642,7 +1642,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(112, 8, tbuf);
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {
@@ -1682,7 +1682,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     NFC_V2.Read_NFC_blocks(address, 8);
 
-                    tmr_nfc_v2_write.Interval = 150;
+                    tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
 
                     }
                 else
@@ -1735,7 +1735,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                             NFC_V2.Write_NFC_blocks(120, 8, tbuf);
                             write_operation = true;
-                            tmr_nfc_v2_write.Interval = 150;
+                            tmr_nfc_v2_write.Interval = nfv_v2_set_read_dly_ms;
                             }
                         else
                             {

@@ -36,7 +36,7 @@ namespace WindowsFormsApplication_TalraVio
             // between stages, and stage 3 overrides it for the pause before the next cycle.
             tmr_Connect.Stop();
             tmr_nfc_v2_read.Stop();
-            tmr_nfc_v2_read.Interval = 150; //v7.11
+            tmr_nfc_v2_read.Interval = nfv_v2_set_read_dly_ms; //v7.11
             update_write_Cycle(false, null);
 
             // If the reader is closed or not found, polling stops here and the start button is

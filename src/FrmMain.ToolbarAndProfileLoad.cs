@@ -303,7 +303,7 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         private void ShowSubForm(Form targetForm)
         {
-            Point pt = new Point(0, SUBFORM_LOC_Y);
+            Point pt = new Point(SUBFORM_LOC_X, SUBFORM_LOC_Y);
             targetForm.StartPosition = FormStartPosition.Manual;
             targetForm.Location = pt;
             targetForm.BringToFront();
