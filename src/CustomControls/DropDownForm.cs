@@ -296,18 +296,6 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
             }
         }
 
-        /// <summary>
-        /// The window is shown without activation and activates itself once visible.
-        /// </summary>
-        protected override bool ShowWithoutActivation => true;
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            Activate();
-            _listBox.Focus();
-        }
-
         protected override CreateParams CreateParams
         {
             get
