@@ -34,6 +34,7 @@ namespace WindowsFormsApplication_TalraVio
 
             if (1 == bStatus_USB_Read_In_Process)
             {
+                usb_read_res = 0;
                 // Outgoing frames share one layout. Byte 0 is 0x55, and byte 1 is the frame length
                 // minus two: 7 for the 9-byte frames, 6 for the 8-byte ones. Byte 6 holds the
                 // command code; in 9-byte frames byte 7 carries its argument, and the last byte is
@@ -270,7 +271,6 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (11 == bStatus_USB_Read_In_Process)  //step 11
             {
-                usb_read_res = 0;
                 byte[] transmit = { 0x55, 6, 5, 0xFF, 0xFF, 0xFF, 0xE3, 0xff };
                 transmit[7] = CrcCheck.GetChecksum(transmit, 1, (byte)(transmit.Length - 1));
                 CBL_PRG.SendMessage(transmit, (uint)transmit.Length);

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApplication_TalraVio;
 using Xunit;
@@ -19,9 +20,10 @@ namespace TalraVio.Tests
             readonly Process process;
             public readonly string ValuesFile = Path.Combine(Path.GetTempPath(), "talravio-tests-cable-driver.txt");
 
-            public CableProgrammer(string options)
+            /// <summary>With newDriver false, the driver of the values file left by the last one is used as it is.</summary>
+            public CableProgrammer(string options, bool newDriver = true)
             {
-                File.Delete(ValuesFile);
+                if (newDriver) File.Delete(ValuesFile);
                 string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices.exe");
                 process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" cable {ConfigurationManager.AppSettings["CBL_Port"]} {ValuesFile} --version 1.2.0 {options}")
                 {
@@ -93,6 +95,23 @@ namespace TalraVio.Tests
                     Assert.Equal((1050, 350), (max, min));
                     Assert.Equal(9, home.GetDimMode());
                     Assert.Equal("2.5", home.GetFwRevision());
+                }
+                finally { main.Close(); }
+            }
+        }
+
+        [Fact]
+        public void ReadShowsTheErrorWhenTheDriverRefusesTheSetCurrent()
+        {
+            string values;
+            using (var cable = new CableProgrammer("--model LED-DRIVER")) values = cable.ValuesFile;
+            File.WriteAllLines(values, File.ReadAllLines(values).Where(line => !line.StartsWith("value.FF")));
+            using (new CableProgrammer("", newDriver: false))
+            {
+                var main = Connect();
+                try
+                {
+                    Click(main, "tBtn_Read", "Error, communcation fails, please try to read/set LED driver again");
                 }
                 finally { main.Close(); }
             }
