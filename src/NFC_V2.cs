@@ -11,6 +11,7 @@ namespace WindowsFormsApplication_TalraVio
     class NFC_V2
     {
         public byte[] ReadBuffer = new byte[256];
+        private int rxLen = 0;
         private SerialPort serialPort1;
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Clearing stale input first means the next Read sees only the reply to this
                 // request.
                 serialPort1.DiscardInBuffer();
+                rxLen = 0;
                 serialPort1.Write(buf, 0, 6);
 
             }
@@ -81,7 +83,8 @@ namespace WindowsFormsApplication_TalraVio
 
         /// <summary>
         /// Takes only the bytes already received, so a reply that has not fully arrived fails the
-        /// checksum and returns false; call again later.
+        /// checksum and returns false; its bytes are kept, so call again later. Each send drops
+        /// them.
         /// </summary>
         public bool Read()
         {
@@ -89,12 +92,15 @@ namespace WindowsFormsApplication_TalraVio
             if (serialPort1 != null && serialPort1.IsOpen)
             {
                 recv = serialPort1.BytesToRead;
+                if (recv > ReadBuffer.Length - rxLen)
+                    recv = ReadBuffer.Length - rxLen;
                 if (recv > 0)
                 {
 
-                    serialPort1.Read(ReadBuffer, 0, recv);
+                    rxLen += serialPort1.Read(ReadBuffer, rxLen, recv);
                     if (check_feedback(ReadBuffer))
                     {
+                        rxLen = 0;
                         // Shifts the payload down by four so index 0 of ReadBuffer is the first
                         // payload byte for ReadWordFromBuf and ReadByteFromBuf.
                         for (byte i = 0; i < 32; i++)
@@ -200,6 +206,7 @@ namespace WindowsFormsApplication_TalraVio
             buf[6] += buf[4];
             buf[6] += buf[5];
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(buf, 0, 7);
         }
 
@@ -232,6 +239,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[len + 6] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, (len + 7));
         }
 
@@ -264,6 +272,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[len + 5] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, (int)(len + 6));
         }
 
@@ -285,6 +294,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[5] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, 6);
         }
 
@@ -306,6 +316,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[5] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, 6);
         }
 
@@ -353,6 +364,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[36] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, 4 + 32 + 1);
         }
 
@@ -374,6 +386,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             txbuf[5] = check;
             serialPort1.DiscardInBuffer();
+            rxLen = 0;
             serialPort1.Write(txbuf, 0, 6);
         }
     }

@@ -101,6 +101,33 @@ namespace TalraVio.Tests
         }
 
         [Fact]
+        public void AReplyThatArrivesInTwoPiecesIsTakenWhole()
+        {
+            string raw = link + "-raw";
+            var device = (FileStream)typeof(TagImage).Assembly.GetType("Devices.Pty").GetMethod("Open").Invoke(null, new object[] { raw });
+            object nfc = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("WindowsFormsApplication_TalraVio.NFC_V2"));
+            try
+            {
+                Assert.True((bool)Ui.Call(nfc, "InitComm", raw));
+                byte[] reply = { 0x3A, 0x32, 0x02, 0x04, 0x11, 0x22, 0x33, 0x44, 0xE2 };
+                device.Write(reply, 0, 5);
+                device.Flush();
+                Ui.Pump(200);
+                Assert.False((bool)Ui.Call(nfc, "Read"));
+                device.Write(reply, 5, 4);
+                device.Flush();
+                Ui.Pump(200);
+                Assert.True((bool)Ui.Call(nfc, "Read"));
+                Assert.Equal(0x1122, (ushort)Ui.Call(nfc, "ReadWordFromBuf", (byte)0));
+            }
+            finally
+            {
+                device.Dispose();
+                File.Delete(raw);
+            }
+        }
+
+        [Fact]
         public void WithoutATagReadKeepsSearching()
         {
             File.Delete(tag);
